@@ -1,0 +1,298 @@
+using IxsaVo.Rest.Core;
+using IxsaVo.Rest.Core.Base;
+using IxsaVo.Rest.Core.BLL;
+using IxsaVo.Rest.Core.Extention;
+using IxsaVo.Rest.Core.Models.DTO;
+using IxsaVo.Rest.Model.IxsaVo;
+using IxsaVo.Rest.Dorlevel;
+using IxsaVo.Rest.Service.Helper.Extensions;
+using IxsaVo.Rest.Service.Options.AuthRefreshToken;
+using IxsaVo.Rest.Service.Options.BasicAuth;
+using IxsaVo.Rest.Utils;
+using IxsaVo50;
+using Swashbuckle.Swagger.Annotations;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Net.Http;
+using System.Net.Http.Formatting;
+using System.Runtime.InteropServices;
+using System.Security.Cryptography;
+using System.Web.Http;
+using System.Web.Http.Description;
+
+namespace IxsaVo.Rest.Service.Controllers
+{
+    public class Public_v2_Controller : BaseController
+    {
+        [HttpGet]
+        [Route("api/v2/public/Ping")]
+        [ResponseType(typeof(String))]
+        [ActionSwaggerDescription("Genel|Rest|Public")]
+        [SwaggerResponse(System.Net.HttpStatusCode.InternalServerError)]
+        [SwaggerResponse(System.Net.HttpStatusCode.BadRequest)]
+        [SwaggerResponse(System.Net.HttpStatusCode.Unauthorized)]
+        [SwaggerResponse(System.Net.HttpStatusCode.NotFound)]
+        public HttpResponseMessage Ping()
+        {
+            try
+            {
+                //Burada Servis'in çalışır durumda olması yeterli, netsise baglantı kontrolyapılmaz.
+                return this.Request.CreateResponse(HttpStatusCode.OK, String.Concat(DateTime.Now.ToShortDateString(), " ", DateTime.Now.ToShortTimeString(), " > OK"));
+            }
+            catch (Exception exp)
+            {
+                return base.ReturnInternalServerError(exp);
+            }
+        }
+
+
+        [HttpGet]
+        [Route("api/v2/public/Version")]
+        [ResponseType(typeof(String))]
+        [ActionSwaggerDescription("Genel|Rest|Public")]
+        [SwaggerResponse(System.Net.HttpStatusCode.InternalServerError)]
+        [SwaggerResponse(System.Net.HttpStatusCode.BadRequest)]
+        [SwaggerResponse(System.Net.HttpStatusCode.Unauthorized)]
+        [SwaggerResponse(System.Net.HttpStatusCode.NotFound)]
+        public HttpResponseMessage Version()
+        {
+            try
+            {
+                Kernel kernel = new KernelClass();
+                String version = kernel.Version;
+                Marshal.ReleaseComObject(kernel);
+                return this.Request.CreateResponse(HttpStatusCode.OK, version);
+            }
+            catch (Exception exp)
+            {
+                return base.ReturnInternalServerError(exp);
+            }
+        }
+
+        [HttpGet]
+        [Route("api/v2/public/AuthorizedBranches")]
+        [ActionSwaggerDescription("Genel|Rest|Public")]
+        [ResponseType(typeof(TSelectData<BranchsInfo>))]
+        [SwaggerResponse(System.Net.HttpStatusCode.InternalServerError)]
+        [SwaggerResponse(System.Net.HttpStatusCode.BadRequest)]
+        [SwaggerResponse(System.Net.HttpStatusCode.Unauthorized)]
+        [SwaggerResponse(System.Net.HttpStatusCode.NotFound)]
+        public HttpResponseMessage AuthorizedBranches(String company, String username)
+        {
+            SirketList sirketList = null;
+            Kernel kernel = new KernelClass();
+            SirketInfo sirketInfo = null;
+            try
+            {
+                List<BranchsInfo> othuList = new List<BranchsInfo>();
+                sirketList = kernel.KulYetkiliSube(company: company, kullanici: CipherUtility.Encrypt<AesManaged>(value: username.ToLowerInvariant(), includeSalt: false));
+                if (sirketList.isAssigned())
+                {
+                    for (int i = 0; i < sirketList.SirketSayisi; i++)
+                    {
+                        sirketInfo = sirketList.SirketInfo[i];
+                        if (sirketInfo.SirketAdi.Equals(company))
+                        {
+                            int max = sirketInfo.SubeSayisi;
+                            for (int j = 0; j < max; j++)
+                            {
+                                var sube = sirketList.SirketInfo[i].SubeInfo[j];
+                                var branch = new BranchsInfo();
+                                branch.ToJson(sube);
+                                othuList.Add(branch);
+                            }
+                        }
+                    }
+                }
+                return this.Request.CreateResponse(HttpStatusCode.OK, new TSelectData<BranchsInfo>() { IsSuccessful = true, Data = othuList });
+            }
+            catch (Exception exp)
+            {
+                return base.ReturnInternalServerError(exp);
+            }
+            finally
+            {
+                if (sirketInfo != null) Marshal.ReleaseComObject(sirketInfo); sirketInfo = null;
+                if (sirketList != null) Marshal.ReleaseComObject(sirketList); sirketList = null;
+                Marshal.ReleaseComObject(kernel); kernel = null;
+            }
+        }
+
+
+        [HttpGet]
+        [Route("api/v2/public/AuthorizedBranches")]
+        [ActionSwaggerDescription("Genel|Rest|Public")]
+        [ResponseType(typeof(TSelectData<CompaniesInfo>))]
+        [SwaggerResponse(System.Net.HttpStatusCode.InternalServerError)]
+        [SwaggerResponse(System.Net.HttpStatusCode.BadRequest)]
+        [SwaggerResponse(System.Net.HttpStatusCode.Unauthorized)]
+        [SwaggerResponse(System.Net.HttpStatusCode.NotFound)]
+        public HttpResponseMessage AuthorizedBranchesOfIdmUser(String idmUserId)
+        {
+            SirketList sirketList = null;
+            Kernel kernel = new KernelClass();
+            SirketInfo sirketInfo = null;
+            List<String> comNameS = new List<String>();
+            try
+            {
+                List<CompaniesInfo> othuList = new List<CompaniesInfo>();
+
+                sirketList = kernel.SirketListesi;
+                for (int i = 0; i < sirketList.SirketSayisi; i++)
+                {
+                    sirketInfo = sirketList.SirketInfo[i];
+                    comNameS.Add(sirketInfo.SirketAdi);
+                }
+
+                foreach (var item in comNameS)
+                {
+                    sirketList = kernel.IdmUserYetkiliSubeList(item, idmUserId);
+                    if (sirketList.isAssigned())
+                    {
+                        for (int i = 0; i < sirketList.SirketSayisi; i++)
+                        {
+                            sirketInfo = sirketList.SirketInfo[i];
+                            var comx = new CompaniesInfo();
+                            comx.SubeInfos = new List<BranchsInfo>();
+                            comx.ToJson(sirketInfo);
+
+                            int max = sirketInfo.SubeSayisi;
+                            for (int j = 0; j < max; j++)
+                            {
+                                var sube = sirketList.SirketInfo[i].SubeInfo[j];
+                                var branch = new BranchsInfo();
+                                branch.ToJson(sube);
+                                comx.SubeInfos.Add(branch);
+                            }
+
+                            othuList.Add(comx);
+                        }
+                    }
+                }
+
+                return this.Request.CreateResponse(HttpStatusCode.OK, new TSelectData<CompaniesInfo>() { IsSuccessful = true, Data = othuList });
+            }
+            catch (Exception exp)
+            {
+                return base.ReturnInternalServerError(exp);
+            }
+            finally
+            {
+                if (sirketInfo != null) Marshal.ReleaseComObject(sirketInfo); sirketInfo = null;
+                if (sirketList != null) Marshal.ReleaseComObject(sirketList); sirketList = null;
+                Marshal.ReleaseComObject(kernel); kernel = null;
+            }
+        }
+
+
+        [HttpGet]
+        [Route("api/v2/public/GetLicInfo/{KeyInfo}")]
+        [ActionSwaggerDescription("Genel|Rest|Public")]
+        [ResponseType(typeof(TResult<String>))]
+        [SwaggerResponse(System.Net.HttpStatusCode.InternalServerError)]
+        [SwaggerResponse(System.Net.HttpStatusCode.BadRequest)]
+        [SwaggerResponse(System.Net.HttpStatusCode.Unauthorized)]
+        [SwaggerResponse(System.Net.HttpStatusCode.NotFound)]
+        public HttpResponseMessage GetLicInfo(String KeyInfo)
+        {
+            if (!ServiceParamManager.Self.Param.IsSwaggerActivated)
+            {
+                return this.Request.CreateResponse(
+                    HttpStatusCode.OK,
+                    new PublicBll().GetLicInfo(KeyInfo),
+                    "application/json");
+            }
+
+            return new HttpResponseMessage(HttpStatusCode.NotFound);
+
+        }
+
+
+        [HttpGet]
+        [Route("api/v2/public/DorlevelMinorVersion")]
+        [ResponseType(typeof(Model.Enums.JTDorlevelAltSurum))]
+        [ActionSwaggerDescription("Genel|Rest|Public")]
+        [SwaggerResponse(System.Net.HttpStatusCode.InternalServerError)]
+        [SwaggerResponse(System.Net.HttpStatusCode.BadRequest)]
+        [SwaggerResponse(System.Net.HttpStatusCode.Unauthorized)]
+        [SwaggerResponse(System.Net.HttpStatusCode.NotFound)]
+        public HttpResponseMessage DorlevelMinorVersion()
+        {
+            try
+            {
+                Kernel kernel = new KernelClass();
+                TDorlevelAltSurum dorlevelAltSurum = kernel.DorlevelAltSurum;
+                Marshal.ReleaseComObject(kernel);
+                Model.Enums.JTDorlevelAltSurum ret = (Model.Enums.JTDorlevelAltSurum)(object)dorlevelAltSurum.ToJEnum();
+                return this.Request.CreateResponse(HttpStatusCode.OK, ret);
+            }
+            catch (Exception exp)
+            {
+                return base.ReturnInternalServerError(exp);
+            }
+        }
+
+
+        [HttpGet]
+        [Route("api/v2/public/DorlevelMasterVersion")]
+        [ResponseType(typeof(Model.Enums.JTDorlevelAnaSurum))]
+        [ActionSwaggerDescription("Genel|Rest|Public")]
+        [SwaggerResponse(System.Net.HttpStatusCode.InternalServerError)]
+        [SwaggerResponse(System.Net.HttpStatusCode.BadRequest)]
+        [SwaggerResponse(System.Net.HttpStatusCode.Unauthorized)]
+        [SwaggerResponse(System.Net.HttpStatusCode.NotFound)]
+        public HttpResponseMessage DorlevelMasterVersion()
+        {
+            try
+            {
+                Kernel kernel = new KernelClass();
+                TDorlevelAnaSurum dorlevelAltSurum = kernel.DorlevelAnaSurum;
+                Marshal.ReleaseComObject(kernel);
+                Model.Enums.JTDorlevelAnaSurum ret = (Model.Enums.JTDorlevelAnaSurum)(object)dorlevelAltSurum.ToJEnum();
+                return this.Request.CreateResponse(HttpStatusCode.OK, ret);
+            }
+            catch (Exception exp)
+            {
+                return base.ReturnInternalServerError(exp);
+            }
+        }
+
+
+        [HttpGet]
+        [Route("api/v2/public/CompanyList")]
+        [ResponseType(typeof(String))]
+        [ActionSwaggerDescription("Genel|Rest|Public")]
+        [SwaggerResponse(System.Net.HttpStatusCode.InternalServerError)]
+        [SwaggerResponse(System.Net.HttpStatusCode.BadRequest)]
+        [SwaggerResponse(System.Net.HttpStatusCode.Unauthorized)]
+        [SwaggerResponse(System.Net.HttpStatusCode.NotFound)]
+        public HttpResponseMessage CompanyList()
+        {
+            try
+            {
+                Kernel kernel = new KernelClass();
+                SirketList sirketList = kernel.SirketListesi;
+                List<string> strs = new List<string>();
+                for (int i = 0; i < sirketList.SirketSayisi; i++)
+                {
+                    SirketInfo sirketInfo = sirketList.SirketInfo[i];
+                    strs.Add(String.Format("Sirket Adi : {0}, Sirket Yili : {1}", sirketInfo.SirketAdi, sirketInfo.SirketYili));
+
+                }
+                Marshal.ReleaseComObject(kernel);
+                kernel = null;
+                return this.Request.CreateResponse(HttpStatusCode.OK, strs);
+            }
+            catch (Exception exp)
+            {
+                return base.ReturnInternalServerError(exp);
+            }
+        }
+
+
+
+
+    }
+}
