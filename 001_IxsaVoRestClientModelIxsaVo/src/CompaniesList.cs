@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
-using IxsaVo.Rest.Client.Model.Enums;
 using IxsaVo.Rest.Client.Model.IxsaVo;
 using System.Collections.Generic;
 

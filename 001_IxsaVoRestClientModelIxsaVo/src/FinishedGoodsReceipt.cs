@@ -1,7 +1,6 @@
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
-using IxsaVo.Rest.Client.Client;
 using IxsaVo.Rest.Client.Model.Enums;
 
 namespace IxsaVo.Rest.Client.Model.IxsaVo

@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using System;
-using IxsaVo.Rest.Client.Client;
 using IxsaVo.Rest.Client.Model.Enums;
 
 namespace IxsaVo.Rest.Client.Model.IxsaVo

@@ -1,6 +1,4 @@
 using Newtonsoft.Json;
-using IxsaVo.Rest.Client.Client;
-using IxsaVo.Rest.Client.Model.Enums;
 
 namespace IxsaVo.Rest.Client.Model.IxsaVo
 {

@@ -1,5 +1,4 @@
 using System;
-using IxsaVo.Rest.Client.Model.Enums;
 using Newtonsoft.Json;
 
 namespace IxsaVo.Rest.Client.Model.IxsaVo

@@ -1,6 +1,5 @@
 using System;
 using Newtonsoft.Json;
-using IxsaVo.Rest.Client.Model.Enums;
 
 namespace IxsaVo.Rest.Client.Model.IxsaVo
 {

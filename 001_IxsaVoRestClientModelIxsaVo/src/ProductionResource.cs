@@ -1,5 +1,4 @@
 using Newtonsoft.Json;
-using IxsaVo.Rest.Client.Model.Enums;
 using System;
 using System.Web;
 using System.Net.Http;

@@ -1,0 +1,72 @@
+namespace IxsaVo.Rest.Client.Model.Enums
+{
+    // Mirrors of the ERP's enums (T... in IxsaVo50, same numeric values). A member is declared only
+    // where code names it; the values travel as numbers.
+
+    public enum JTAmbarHarTur { }
+    public enum JTBFormTipi { }
+    public enum JTBakiye { }
+    public enum JTBakiyeDurumu { }
+    public enum JTBelgeKilitDurumTipi { }
+    public enum JTBelgeTipi { }
+    public enum JTBkmEmriDurumu { }
+    public enum JTBkmEmriIslemDurumu { }
+    public enum JTBkmEmriIslemStoguHareketTipi { }
+    public enum JTBkmEmriKategorisi { }
+    public enum JTBkmEmriMakTip { }
+    public enum JTBkmEmriRefTip { }
+    public enum JTBorcAlacak { }
+    public enum JTCekSenType { }
+    public enum JTCekSenetEvrakKaydetmeTipi { }
+    public enum JTCikisYeri { }
+    public enum JTDekontTip { }
+    public enum JTDengelemeGuncellenecekSaha { }
+    public enum JTDepoBelgeTipi { }
+    public enum JTDepoHareketTipi { }
+    public enum JTDepoIslemTipi { }
+    public enum JTDepoOnceligi { }
+    public enum JTDisTicTip { }
+    public enum JTDorlevelAltSurum { }
+    public enum JTDorlevelAnaSurum { }
+    public enum JTDovCevrimTipi { }
+    public enum JTDovizKuru { }
+    public enum JTEBelgeKaynakTipi { }
+    public enum JTEBelgeTip { }
+    public enum JTFatUstDegissin { }
+    public enum JTFaturaIlacTip { }
+    public enum JTFaturaKirilim { }
+    public enum JTFaturaTip { }
+    public enum JTFaturaTipi { }
+    public enum JTFisAnaDetayType { }
+    public enum JTFisType { }
+    public enum JTGirisCikis { }
+    public enum JTGrupDetaySureTipi { }
+    public enum JTGruplamaSecenekTipi { }
+    public enum JTHalFatTipi { }
+    public enum JTHareketTipAraligi { }
+    public enum JTHataliKayitPolitikasi { }
+    public enum JTIsEmriGruplamaSecenegi { }
+    public enum JTKKBelgeTipi { }
+    public enum JTKabulRedDurumu { }
+    public enum JTKapBolmePol { }
+    public enum JTKilitlenecekIslemTipi { }
+    public enum JTKurFarkiTipi { }
+    public enum JTMamulOlcuBirimi { }
+    public enum JTMasrafDagitimYontemi { }
+    public enum JTMrpPlanlamaTipi { }
+    public enum JTMrpRevizyonTutSaha { }
+    public enum JTMrpSiparis { }
+    public enum JTMrpUrunTipi { }
+    public enum JTOlcuBr { }
+    public enum JTPariteTarihiTipi { }
+    public enum JTProsesKontrolTanimTipi { }
+    public enum JTRezervasyonDurumu { }
+    public enum JTSarjTip { }
+    public enum JTSaticiKoduBosIhtiyaclar { }
+    public enum JTTahsilatTipi { }
+    public enum JTTarihAraligi { }
+    public enum JTUAKDepoOncelik { }
+    public enum JTUretSonDepo { }
+    public enum JTUskDurumu { }
+    public enum JTUskSonucDurum { }
+}

@@ -1,0 +1,10 @@
+using Newtonsoft.Json;
+
+namespace IxsaVo.Rest.Client.Model.IxsaVo
+{
+    public class JKasaKdv
+    {
+        [JsonProperty(NullValueHandling = NullValueHandling.Ignore)]
+        public Meta Meta { get; set; }
+    }
+}

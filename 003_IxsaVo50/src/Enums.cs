@@ -1,0 +1,19 @@
+namespace IxsaVo50
+{
+    // Enums of the ERP's type library. A member is declared only where code names it.
+    public enum TBkmEmriMakTip { }
+
+    public enum TOkumaTipi
+    {
+        otAc = 0,
+        otIlk = 1
+    }
+
+    public enum TTransactionTipi { }
+
+    public enum TNDSTip { }
+
+    public enum TDorlevelAltSurum { }
+
+    public enum TDorlevelAnaSurum { }
+}

@@ -1,0 +1,28 @@
+namespace IxsaVo50
+{
+    using System.Runtime.InteropServices;
+
+    /// <summary>
+    /// The ERP's entry object. Its coclass, KernelClass, is not declared here: the program links the
+    /// one that its host provides.
+    /// </summary>
+    [ComImport, Guid("6F0B5D7A-3C1E-4B8A-9F52-1D4E7C0A9B01"), TypeLibType((short) 0x1040), InterfaceType((short) 2)]
+    public interface IKernel
+    {
+        string Version { [DispId(0xc9)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        TDorlevelAltSurum DorlevelAltSurum { [DispId(0xca)] get; }
+        TDorlevelAnaSurum DorlevelAnaSurum { [DispId(0xcb)] get; }
+        SirketList SirketListesi { [DispId(0xcc)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        [DispId(0xcd)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        SirketList KulYetkiliSube([In, MarshalAs(UnmanagedType.BStr)] string company, [In, MarshalAs(UnmanagedType.BStr)] string kullanici);
+        [DispId(0xce)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        SirketList IdmUserYetkiliSubeList([In, MarshalAs(UnmanagedType.BStr)] string sirketAdi, [In, MarshalAs(UnmanagedType.BStr)] string idmUserId);
+    }
+
+    [ComImport, Guid("6F0B5D7A-3C1E-4B8A-9F52-1D4E7C0A9B01")]
+    public interface Kernel : IKernel
+    {
+    }
+}

@@ -1,0 +1,26 @@
+namespace IxsaVo50
+{
+    using System.Runtime.InteropServices;
+
+    // Types that the coclasses take or return; none of their members is called.
+    [ComImport, Guid("2B6C2C9E-5D1B-4E53-9A7A-0E0D6B1F4C01"), InterfaceType((short) 2)]
+    public interface OtonomBakimIslemi { }
+
+    [ComImport, Guid("2B6C2C9E-5D1B-4E53-9A7A-0E0D6B1F4C02"), InterfaceType((short) 2)]
+    public interface OzHesCaHarItem { }
+
+    [ComImport, Guid("2B6C2C9E-5D1B-4E53-9A7A-0E0D6B1F4C03"), InterfaceType((short) 2)]
+    public interface OzelHesapItem { }
+
+    [ComImport, Guid("2B6C2C9E-5D1B-4E53-9A7A-0E0D6B1F4C04"), InterfaceType((short) 2)]
+    public interface NetStrList { }
+
+    [ComImport, Guid("2B6C2C9E-5D1B-4E53-9A7A-0E0D6B1F4C05"), InterfaceType((short) 2)]
+    public interface ProsesKontrolOlcum { }
+
+    [ComImport, Guid("2B6C2C9E-5D1B-4E53-9A7A-0E0D6B1F4C06"), InterfaceType((short) 2)]
+    public interface BelgeKilitlemeSeciliKullanici { }
+
+    [ComImport, Guid("2B6C2C9E-5D1B-4E53-9A7A-0E0D6B1F4C07"), InterfaceType((short) 2)]
+    public interface RecetedenIsemriSecimList { }
+}
