@@ -2,7 +2,7 @@ using System.Threading.Tasks;
 using System.Web.Cors;
 using Microsoft.Owin.Cors;
 using IxsaVo.Rest.Core.BLL;
-using IxsaVo.Rest.Client.Helper;
+using IxsaVo.Rest.Utils;
 using Owin;
 
 namespace IxsaVo.Rest.Service.Config

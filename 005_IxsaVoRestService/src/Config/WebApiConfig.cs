@@ -8,7 +8,6 @@ using IxsaVo.Rest.Service.Handlers;
 using IxsaVo.Rest.Service.HelpPage;
 using IxsaVo.Rest.Service.Helper.Extensions;
 using IxsaVo.Rest.Core.BLL;
-using IxsaVo.Rest.Service.Formatters;
 using IxsaVo.Rest.Utils;
 using IxsaVo.Rest.Core.Models;
 

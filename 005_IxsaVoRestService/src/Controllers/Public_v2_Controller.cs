@@ -3,11 +3,9 @@ using IxsaVo.Rest.Core.Base;
 using IxsaVo.Rest.Core.BLL;
 using IxsaVo.Rest.Core.Extention;
 using IxsaVo.Rest.Core.Models.DTO;
-using IxsaVo.Rest.Model.IxsaVo;
+using IxsaVo.Rest.Client.Model.IxsaVo;
 using IxsaVo.Rest.Dorlevel;
 using IxsaVo.Rest.Service.Helper.Extensions;
-using IxsaVo.Rest.Service.Options.AuthRefreshToken;
-using IxsaVo.Rest.Service.Options.BasicAuth;
 using IxsaVo.Rest.Utils;
 using IxsaVo50;
 using Swashbuckle.Swagger.Annotations;
@@ -62,7 +60,7 @@ namespace IxsaVo.Rest.Service.Controllers
             {
                 Kernel kernel = new KernelClass();
                 String version = kernel.Version;
-                Marshal.ReleaseComObject(kernel);
+                DisposeComObject(kernel);
                 return this.Request.CreateResponse(HttpStatusCode.OK, version);
             }
             catch (Exception exp)
@@ -114,9 +112,9 @@ namespace IxsaVo.Rest.Service.Controllers
             }
             finally
             {
-                if (sirketInfo != null) Marshal.ReleaseComObject(sirketInfo); sirketInfo = null;
-                if (sirketList != null) Marshal.ReleaseComObject(sirketList); sirketList = null;
-                Marshal.ReleaseComObject(kernel); kernel = null;
+                if (sirketInfo != null) DisposeComObject(sirketInfo); sirketInfo = null;
+                if (sirketList != null) DisposeComObject(sirketList); sirketList = null;
+                DisposeComObject(kernel); kernel = null;
             }
         }
 
@@ -180,9 +178,9 @@ namespace IxsaVo.Rest.Service.Controllers
             }
             finally
             {
-                if (sirketInfo != null) Marshal.ReleaseComObject(sirketInfo); sirketInfo = null;
-                if (sirketList != null) Marshal.ReleaseComObject(sirketList); sirketList = null;
-                Marshal.ReleaseComObject(kernel); kernel = null;
+                if (sirketInfo != null) DisposeComObject(sirketInfo); sirketInfo = null;
+                if (sirketList != null) DisposeComObject(sirketList); sirketList = null;
+                DisposeComObject(kernel); kernel = null;
             }
         }
 
@@ -212,7 +210,7 @@ namespace IxsaVo.Rest.Service.Controllers
 
         [HttpGet]
         [Route("api/v2/public/DorlevelMinorVersion")]
-        [ResponseType(typeof(Model.Enums.JTDorlevelAltSurum))]
+        [ResponseType(typeof(Client.Model.Enums.JTDorlevelAltSurum))]
         [ActionSwaggerDescription("Genel|Rest|Public")]
         [SwaggerResponse(System.Net.HttpStatusCode.InternalServerError)]
         [SwaggerResponse(System.Net.HttpStatusCode.BadRequest)]
@@ -224,8 +222,8 @@ namespace IxsaVo.Rest.Service.Controllers
             {
                 Kernel kernel = new KernelClass();
                 TDorlevelAltSurum dorlevelAltSurum = kernel.DorlevelAltSurum;
-                Marshal.ReleaseComObject(kernel);
-                Model.Enums.JTDorlevelAltSurum ret = (Model.Enums.JTDorlevelAltSurum)(object)dorlevelAltSurum.ToJEnum();
+                DisposeComObject(kernel);
+                Client.Model.Enums.JTDorlevelAltSurum ret = (Client.Model.Enums.JTDorlevelAltSurum)(object)dorlevelAltSurum.ToJEnum();
                 return this.Request.CreateResponse(HttpStatusCode.OK, ret);
             }
             catch (Exception exp)
@@ -237,7 +235,7 @@ namespace IxsaVo.Rest.Service.Controllers
 
         [HttpGet]
         [Route("api/v2/public/DorlevelMasterVersion")]
-        [ResponseType(typeof(Model.Enums.JTDorlevelAnaSurum))]
+        [ResponseType(typeof(Client.Model.Enums.JTDorlevelAnaSurum))]
         [ActionSwaggerDescription("Genel|Rest|Public")]
         [SwaggerResponse(System.Net.HttpStatusCode.InternalServerError)]
         [SwaggerResponse(System.Net.HttpStatusCode.BadRequest)]
@@ -249,8 +247,8 @@ namespace IxsaVo.Rest.Service.Controllers
             {
                 Kernel kernel = new KernelClass();
                 TDorlevelAnaSurum dorlevelAltSurum = kernel.DorlevelAnaSurum;
-                Marshal.ReleaseComObject(kernel);
-                Model.Enums.JTDorlevelAnaSurum ret = (Model.Enums.JTDorlevelAnaSurum)(object)dorlevelAltSurum.ToJEnum();
+                DisposeComObject(kernel);
+                Client.Model.Enums.JTDorlevelAnaSurum ret = (Client.Model.Enums.JTDorlevelAnaSurum)(object)dorlevelAltSurum.ToJEnum();
                 return this.Request.CreateResponse(HttpStatusCode.OK, ret);
             }
             catch (Exception exp)
@@ -281,7 +279,7 @@ namespace IxsaVo.Rest.Service.Controllers
                     strs.Add(String.Format("Sirket Adi : {0}, Sirket Yili : {1}", sirketInfo.SirketAdi, sirketInfo.SirketYili));
 
                 }
-                Marshal.ReleaseComObject(kernel);
+                DisposeComObject(kernel);
                 kernel = null;
                 return this.Request.CreateResponse(HttpStatusCode.OK, strs);
             }

@@ -1,0 +1,32 @@
+using System;
+using IxsaVo.Rest.Core.Helper;
+
+namespace IxsaVo.Rest.Core.Models.DTO
+{
+    /// <summary>
+    /// The answer of every operation: its data, or the error code and the failure's message.
+    /// </summary>
+    public class TResult<T>
+    {
+        public bool IsSuccessful { get; set; } = true;
+        public ErrorHelper.ErrorCode ErrorCode { get; set; }
+        public string ErrorDesc { get; set; }
+        public T Data { get; set; }
+
+        public TResult()
+        {
+        }
+
+        public TResult(T data)
+        {
+            Data = data;
+        }
+
+        public TResult(ErrorHelper.ErrorCode code, Exception ex = null)
+        {
+            ErrorCode = code;
+            IsSuccessful = ErrorHelper.IsSuccess(code);
+            ErrorDesc = ex?.Message ?? code.ToString();
+        }
+    }
+}
