@@ -13,6 +13,8 @@ namespace IxsaVo50
 
     public enum TNDSTip { }
 
+    public enum TVTTipi { }
+
     public enum TDorlevelAltSurum { }
 
     public enum TDorlevelAnaSurum { }

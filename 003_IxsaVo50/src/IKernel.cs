@@ -19,6 +19,12 @@ namespace IxsaVo50
         [DispId(0xce)]
         [return: MarshalAs(UnmanagedType.Interface)]
         SirketList IdmUserYetkiliSubeList([In, MarshalAs(UnmanagedType.BStr)] string sirketAdi, [In, MarshalAs(UnmanagedType.BStr)] string idmUserId);
+        /// <summary>
+        /// Logs in to a company; a wrong company, user or password raises the ERP's error.
+        /// </summary>
+        [DispId(0xcf)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        Sirket yeniSirket([In, MarshalAs(UnmanagedType.I4)] TVTTipi VTTipi, [In, MarshalAs(UnmanagedType.BStr)] string SirketAdi, [In, MarshalAs(UnmanagedType.BStr)] string VTKulAdi, [In, MarshalAs(UnmanagedType.BStr)] string VTKulSifre, [In, MarshalAs(UnmanagedType.BStr)] string KulAdi, [In, MarshalAs(UnmanagedType.BStr)] string KulSifre, [In, MarshalAs(UnmanagedType.I4)] int SubeKodu);
     }
 
     [ComImport, Guid("6F0B5D7A-3C1E-4B8A-9F52-1D4E7C0A9B01")]

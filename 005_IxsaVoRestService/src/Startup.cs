@@ -14,6 +14,7 @@ namespace IxsaVo.Rest.Service
             app.SetDataProtectionProvider(new ProtectedDataProvider());
 
             CorsConfig.Register(app);
+            OAuthConfig.Register(app);
 
             var config = new HttpConfiguration();
             WebApiConfig.Register(config);

@@ -1,6 +1,9 @@
 // Part of the ERP stand-in (see ErpSettings.cs).
+using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Runtime.InteropServices;
+using Microsoft.Win32;
 
 namespace IxsaVo50
 {
@@ -25,6 +28,29 @@ namespace IxsaVo50
         public SirketList IdmUserYetkiliSubeList(string sirketAdi, string idmUserId)
         {
             return AuthorisedBranches(sirketAdi, Settings.Users.FirstOrDefault(u => u.IdmUserId == idmUserId));
+        }
+
+        /// <summary>
+        /// Logs the user in to the company and branch. The ERP remembers an IDM user's last company and
+        /// branch in the registry.
+        /// </summary>
+        public Sirket yeniSirket(TVTTipi VTTipi, string SirketAdi, string VTKulAdi, string VTKulSifre, string KulAdi, string KulSifre, int SubeKodu)
+        {
+            var company = Settings.Company(SirketAdi) ?? throw new COMException($"'{SirketAdi}' şirketi bulunamadı.");
+            var user = Settings.Users.FirstOrDefault(u => string.Equals(u.Name, KulAdi, StringComparison.OrdinalIgnoreCase));
+            if (user == null || user.Password != KulSifre)
+                throw new COMException("Kullanıcı adı veya şifre hatalı.");
+            if (!user.Branches.TryGetValue(company.SirketAdi, out var codes) || !codes.Contains(SubeKodu))
+                throw new COMException($"{user.Name} kullanıcısının {company.SirketAdi} şirketinin {SubeKodu} şubesine yetkisi yok.");
+            if (!string.IsNullOrEmpty(user.IdmUserId))
+            {
+                using (var key = Registry.CurrentUser.CreateSubKey(@"Software\Dorlevel\LastSession\" + user.IdmUserId))
+                {
+                    key.SetValue("Sirket", company.SirketAdi);
+                    key.SetValue("SubeKodu", SubeKodu);
+                }
+            }
+            return new SirketClass(company, user, SubeKodu, VTKulAdi, VTKulSifre);
         }
 
         private static SirketList AuthorisedBranches(string companyName, ErpUser user)

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Net.Http;
 using Newtonsoft.Json.Linq;
 using Xunit;
@@ -25,6 +26,23 @@ namespace IxsaVo.Rest.Tests
         {
             var response = Client.GetAsync(path).Result;
             return JToken.Parse(response.Content.ReadAsStringAsync().Result);
+        }
+
+        /// <summary>
+        /// The token endpoint's answer to a form.
+        /// </summary>
+        public JObject Token(params string[] fields)
+        {
+            var form = new List<KeyValuePair<string, string>>();
+            for (int i = 0; i < fields.Length; i += 2)
+                form.Add(new KeyValuePair<string, string>(fields[i], fields[i + 1]));
+            var response = Client.PostAsync("api/v2/token", new FormUrlEncodedContent(form)).Result;
+            return JObject.Parse(response.Content.ReadAsStringAsync().Result);
+        }
+
+        public JObject Login(string user = "AYSE", string password = "ayse123", string branch = "0")
+        {
+            return Token("grant_type", "password", "username", user, "password", password, "dbname", "DEMO2024", "branchcode", branch, "dbtype", "0", "dbuser", "erp", "dbpassword", "erp");
         }
 
         public void Dispose()

@@ -10,7 +10,7 @@ using IxsaVo.Rest.Utils;
 using System.Collections.Generic;
 using IxsaVo.Rest.Core.BLL;
 using IxsaVo.Rest.Core.Helper;
-using IxsaVo.Rest.Model.Custom;
+using IxsaVo.Rest.Client.Model.Custom;
 using System.Threading;
 
 namespace IxsaVo.Rest.Service.Providers

@@ -1,0 +1,73 @@
+using System;
+using Newtonsoft.Json;
+using IxsaVo.Rest.Utils;
+using IxsaVo50;
+
+namespace IxsaVo.Rest.Core.Models.OAuth
+{
+    /// <summary>
+    /// A login to an ERP company: the token request's fields, and, once logged in, the live kernel
+    /// and company. Its JSON (ToString) travels in the token's claims.
+    /// </summary>
+    public class JLogin : IDisposable
+    {
+        public string DbName { get; set; }
+        public int BranchCode { get; set; }
+        public JNVTTipi DbType { get; set; }
+        public string DorlevelUser { get; set; }
+        public string DorlevelPassword { get; set; }
+        public string DbUser { get; set; }
+        public string DbPassword { get; set; }
+        public string IDMUserId { get; set; }
+        public string AccessToken { get; set; }
+        public RefreshTokenInfo RefreshTokenInfo { get; set; }
+        public string NetSessionInfo { get; set; }
+        public bool IsTrusted { get; set; }
+
+        /// <summary>
+        /// Requests of this login running now.
+        /// </summary>
+        [JsonIgnore]
+        public int BeginEndRequestCount;
+
+        [JsonIgnore]
+        public Kernel NKernel { get; set; }
+
+        [JsonIgnore]
+        public Sirket NSirket { get; set; }
+
+        public override string ToString()
+        {
+            return JsonConvert.SerializeObject(this);
+        }
+
+        public void DeSerialize(string json)
+        {
+            JsonConvert.PopulateObject(json, this);
+        }
+
+        /// <summary>
+        /// The login without its passwords, for the log.
+        /// </summary>
+        public string GetLimitedData()
+        {
+            return $"User: {GetDorlevelUserKeyInfo(DorlevelUser, IDMUserId)}, DbName: {DbName}, BranchCode: {BranchCode}, DbType: {DbType}";
+        }
+
+        /// <summary>
+        /// The name the login is known by: the ERP user, with the IDM user id when there is one.
+        /// </summary>
+        public static string GetDorlevelUserKeyInfo(string dorlevelUser, string idmUserId)
+        {
+            return idmUserId.isAssigned() ? $"{dorlevelUser}|{idmUserId}" : dorlevelUser;
+        }
+
+        public void Dispose()
+        {
+            BLL.BaseBll<object>.DisposeComObject(NSirket);
+            BLL.BaseBll<object>.DisposeComObject(NKernel);
+            NSirket = null;
+            NKernel = null;
+        }
+    }
+}
