@@ -2,6 +2,7 @@ using System.Web.Http;
 using Microsoft.Owin.Security.DataProtection;
 using Owin;
 using IxsaVo.Rest.Service.Config;
+using IxsaVo.Rest.Service.Helper;
 using IxsaVo.Rest.Service.Providers;
 
 namespace IxsaVo.Rest.Service
@@ -19,6 +20,7 @@ namespace IxsaVo.Rest.Service
             var config = new HttpConfiguration();
             WebApiConfig.Register(config);
             SwaggerConfig.Register(config);
+            SwaggerHelper.Self.Configuration = config;
             app.UseWebApi(config);
         }
     }

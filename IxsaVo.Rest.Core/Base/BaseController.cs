@@ -2,9 +2,14 @@ using System;
 using System.Net;
 using System.Net.Http;
 using System.Runtime.InteropServices;
+using System.Security.Claims;
+using System.Text;
 using System.Web.Http;
+using IxsaVo.Rest.Core.BLL;
 using IxsaVo.Rest.Core.Helper;
+using IxsaVo.Rest.Core.Models;
 using IxsaVo.Rest.Core.Models.DTO;
+using IxsaVo.Rest.Core.Models.OAuth;
 
 namespace IxsaVo.Rest.Core.Base
 {
@@ -14,6 +19,80 @@ namespace IxsaVo.Rest.Core.Base
     /// </summary>
     public abstract class BaseController : ApiController
     {
+        /// <summary>
+        /// The request's query ("query") and the caller's login ("auth").
+        /// </summary>
+        protected TaskParams GetTaskParam
+        {
+            get
+            {
+                var tp = GetUnAuthTaskParam;
+                tp.Add("auth", GetLogin());
+                return tp;
+            }
+        }
+
+        /// <summary>
+        /// The request's query ("query"), and its "id" when the route has one.
+        /// </summary>
+        protected TaskParams GetUnAuthTaskParam
+        {
+            get
+            {
+                var tp = new TaskParams();
+                tp.Add("query", new QueryManager(Request));
+                if (RequestContext.RouteData?.Values.TryGetValue("id", out var id) == true && id is string text)
+                    tp.Add("id", text.TrimEnd('/'));
+                return tp;
+            }
+        }
+
+        /// <summary>
+        /// Whether the caller has opened a transaction, so that writes are queued on it.
+        /// </summary>
+        protected bool IsTransactionBegin => GetLogin().Transaction != null;
+
+        protected void AddTransaction(TransactionItem item)
+        {
+            GetLogin().Transaction.Add(item);
+        }
+
+        /// <summary>
+        /// The cached login of the token's "jlogin" claim. A login the service does not hold live
+        /// (after a restart) logs in to the ERP again with the claim's credentials.
+        /// </summary>
+        protected JLogin GetLogin()
+        {
+            var claim = (User?.Identity as ClaimsIdentity)?.FindFirst("jlogin") ?? throw new UnauthorizedAccessException("No login in the request's token.");
+            var fromToken = new JLogin();
+            fromToken.DeSerialize(claim.Value);
+            var jLogin = OAuthManager.Self.CachedData(fromToken);
+            if (jLogin?.NKernel != null)
+                return jLogin;
+            var result = OAuthManager.Self.LogIn(jLogin ?? fromToken);
+            if (!result.IsSuccessful)
+                throw new UnauthorizedAccessException(result.ErrorDesc);
+            return result.Data;
+        }
+
+        protected HttpResponseMessage ReturnError(HttpStatusCode statusCode)
+        {
+            return Request.CreateResponse(statusCode);
+        }
+
+        /// <summary>
+        /// A JSON text as the body, as it is.
+        /// </summary>
+        protected HttpResponseMessage ReturnStringResponse(string json)
+        {
+            return new HttpResponseMessage(HttpStatusCode.OK) { Content = new StringContent(json, Encoding.UTF8, "application/json") };
+        }
+
+        protected HttpResponseMessage ReturnResponse(object data)
+        {
+            return Request.CreateResponse(HttpStatusCode.OK, data);
+        }
+
         protected HttpResponseMessage ReturnInternalServerError(Exception ex)
         {
             LogMe.Add(ex, Request?.RequestUri?.ToString());

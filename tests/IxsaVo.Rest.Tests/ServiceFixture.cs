@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Net.Http;
+using System.Net.Http.Headers;
+using System.Text;
+using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Xunit;
 using IxsaVo.Rest.Core.BLL;
@@ -24,8 +27,27 @@ namespace IxsaVo.Rest.Tests
 
         public JToken Get(string path)
         {
-            var response = Client.GetAsync(path).Result;
-            return JToken.Parse(response.Content.ReadAsStringAsync().Result);
+            return Send(HttpMethod.Get, path, null, null);
+        }
+
+        /// <summary>
+        /// The JSON answer to a request sent with the bearer token; body is sent as JSON.
+        /// </summary>
+        public JToken Send(HttpMethod method, string path, string accessToken, object body)
+        {
+            var request = new HttpRequestMessage(method, path);
+            if (accessToken != null)
+                request.Headers.Authorization = new AuthenticationHeaderValue("Bearer", accessToken);
+            if (body != null)
+                request.Content = new StringContent(JsonConvert.SerializeObject(body), Encoding.UTF8, "application/json");
+            var response = Client.SendAsync(request).Result;
+            var text = response.Content.ReadAsStringAsync().Result;
+            return text.Length == 0 ? JValue.CreateNull() : JToken.Parse(text);
+        }
+
+        public JToken Get(string path, string accessToken)
+        {
+            return Send(HttpMethod.Get, path, accessToken, null);
         }
 
         /// <summary>
@@ -38,6 +60,11 @@ namespace IxsaVo.Rest.Tests
                 form.Add(new KeyValuePair<string, string>(fields[i], fields[i + 1]));
             var response = Client.PostAsync("api/v2/token", new FormUrlEncodedContent(form)).Result;
             return JObject.Parse(response.Content.ReadAsStringAsync().Result);
+        }
+
+        public string AccessToken(string user = "AYSE", string password = "ayse123", string branch = "0")
+        {
+            return (string)Login(user, password, branch)["access_token"];
         }
 
         public JObject Login(string user = "AYSE", string password = "ayse123", string branch = "0")

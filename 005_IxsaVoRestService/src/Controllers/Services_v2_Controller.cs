@@ -20,7 +20,7 @@ using IxsaVo.Rest.Core.BLL;
 using IxsaVo.Rest.Core.Models;
 using IxsaVo.Rest.Core.Models.OAuth;
 using Newtonsoft.Json;
-using IxsaVo.Rest.Model.Describe;
+using IxsaVo.Rest.Client.Model.Describe;
 using Newtonsoft.Json.Linq;
 using IxsaVo.Rest.Utils;
 using IxsaVo.Rest.Service.Helper;
@@ -154,7 +154,7 @@ namespace IxsaVo.Rest.Service.Controllers
 					ResourceApi apiARPs = new ResourceApi();
 					apiARPs.path = "/api/v2/ARPs";
 					apiARPs.description = "ARPs Operations";
-					apiARPs.schema.href = "/api/v1/services/ARPs";
+					apiARPs.schema.href = "/api/v2/services/ARPs";
 					apiARPs.operations = null;
 					apiList.apis.Add(apiARPs);
 					

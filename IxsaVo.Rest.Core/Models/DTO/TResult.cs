@@ -1,5 +1,6 @@
 using System;
 using IxsaVo.Rest.Core.Helper;
+using IxsaVo.Rest.Core.Models;
 
 namespace IxsaVo.Rest.Core.Models.DTO
 {
@@ -20,6 +21,13 @@ namespace IxsaVo.Rest.Core.Models.DTO
         public TResult(T data)
         {
             Data = data;
+        }
+
+        /// <summary>
+        /// The data of a request; the request's parameters are not part of the answer.
+        /// </summary>
+        public TResult(T data, RequestParamManager qpm) : this(data)
+        {
         }
 
         public TResult(ErrorHelper.ErrorCode code, Exception ex = null)

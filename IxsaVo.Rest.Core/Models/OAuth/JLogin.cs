@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using Newtonsoft.Json;
 using IxsaVo.Rest.Utils;
 using IxsaVo50;
+using IxsaVo.Rest.Core.Models;
 
 namespace IxsaVo.Rest.Core.Models.OAuth
 {
@@ -29,6 +31,12 @@ namespace IxsaVo.Rest.Core.Models.OAuth
         /// </summary>
         [JsonIgnore]
         public int BeginEndRequestCount;
+
+        /// <summary>
+        /// The writes queued while a transaction is open; null when none is open.
+        /// </summary>
+        [JsonIgnore]
+        public List<TransactionItem> Transaction { get; set; }
 
         [JsonIgnore]
         public Kernel NKernel { get; set; }

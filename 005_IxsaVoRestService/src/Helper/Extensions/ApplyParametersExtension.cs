@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Web.Http;
 using System.Web.Http.Description;
 using Swashbuckle.Swagger;
 using IxsaVo.Rest.Core.Models.DTO;
@@ -7,7 +8,8 @@ using IxsaVo.Rest.Core.Models.DTO;
 namespace IxsaVo.Rest.Service.Helper.Extensions
 {
     /// <summary>
-    /// Describes the query-string parameters that every list (a TSelectData answer) understands.
+    /// Describes the query-string parameters that every authorised list (a TSelectData answer)
+    /// understands.
     /// </summary>
     public class ApplyParametersExtension : IOperationFilter
     {
@@ -24,7 +26,8 @@ namespace IxsaVo.Rest.Service.Helper.Extensions
         public void Apply(Operation operation, SchemaRegistry schemaRegistry, ApiDescription apiDescription)
         {
             var type = apiDescription.ResponseDescription.ResponseType;
-            if (type == null || !type.IsGenericType || type.GetGenericTypeDefinition() != typeof(TSelectData<>))
+            if (type == null || !type.IsGenericType || type.GetGenericTypeDefinition() != typeof(TSelectData<>)
+                || !apiDescription.ActionDescriptor.GetCustomAttributes<AuthorizeAttribute>().Any())
                 return;
             operation.parameters = operation.parameters ?? new List<Parameter>();
             foreach (var parameter in ListParameters.Where(p => operation.parameters.All(o => o.name != p.Key)))
