@@ -11,6 +11,11 @@ namespace IxsaVo50
 
     public enum TTransactionTipi { }
 
+    public enum TNXHakTipi
+    {
+        hoListele = 0
+    }
+
     public enum TNDSTip { }
 
     public enum TVTTipi { }

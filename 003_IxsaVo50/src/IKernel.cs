@@ -25,6 +25,12 @@ namespace IxsaVo50
         [DispId(0xcf)]
         [return: MarshalAs(UnmanagedType.Interface)]
         Sirket yeniSirket([In, MarshalAs(UnmanagedType.I4)] TVTTipi VTTipi, [In, MarshalAs(UnmanagedType.BStr)] string SirketAdi, [In, MarshalAs(UnmanagedType.BStr)] string VTKulAdi, [In, MarshalAs(UnmanagedType.BStr)] string VTKulSifre, [In, MarshalAs(UnmanagedType.BStr)] string KulAdi, [In, MarshalAs(UnmanagedType.BStr)] string KulSifre, [In, MarshalAs(UnmanagedType.I4)] int SubeKodu);
+        [DispId(0xd0)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        Stok yeniStok([In, MarshalAs(UnmanagedType.Interface)] Sirket Sirket);
+        [DispId(0xd1)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        StokHareket yeniStokHareket([In, MarshalAs(UnmanagedType.Interface)] Sirket Sirket);
     }
 
     [ComImport, Guid("6F0B5D7A-3C1E-4B8A-9F52-1D4E7C0A9B01")]

@@ -1,10 +1,9 @@
 using System;
 using System.Collections.Generic;
-using IxsaVo.Rest.Core.Attributes;
 using IxsaVo.Rest.Core.BLL;
 using IxsaVo.Rest.Core.Helper;
 using IxsaVo.Rest.Core.Models;
-using IxsaVo.Rest.Model.IxsaVo;
+using IxsaVo.Rest.Client.Model.IxsaVo;
 using IxsaVo50;
 using System.Linq;
 using IxsaVo.Rest.Core.Models.DTO;
@@ -27,9 +26,9 @@ namespace IxsaVo.Rest.Dorlevel
         public StokBll(TaskParams prms) : base(prms) { }
         #endregion
         #region "Publics"        
-        public TSelectData<Model.IxsaVo.Items> GetInternal()
+        public TSelectData<Client.Model.IxsaVo.Items> GetInternal()
         {
-            var list = new List<Model.IxsaVo.Items>();
+            var list = new List<Client.Model.IxsaVo.Items>();
             Conn conn = null;
             try
             {
@@ -65,10 +64,10 @@ $" B ON (STSABIT.STOK_KODU = B.STOK_KODU)) STSABIT", false);
                         // The supplementary lookups use a copy, so Query.qpm, which is returned
                         // with the result, keeps the caller's settings.
                         var cqm = Query.Copy();
-                        Model.IxsaVo.Items tmp = null;
+                        Client.Model.IxsaVo.Items tmp = null;
                         foreach (DataRow r in dt.Rows)
                         {
-                            tmp = new Model.IxsaVo.Items();
+                            tmp = new Client.Model.IxsaVo.Items();
                             tmp.StokTemelBilgi = new ItemsPrimInfo();
                             tmp.StokTemelBilgi.ToJson(r);
                             // Only the balance query selects the computed columns, so ToJson2 must
@@ -91,12 +90,12 @@ $" B ON (STSABIT.STOK_KODU = B.STOK_KODU)) STSABIT", false);
                     }
                 }
 
-                return new TSelectData<Model.IxsaVo.Items>(list, Query.qpm, count);
+                return new TSelectData<Client.Model.IxsaVo.Items>(list, Query.qpm, count);
 
             }
             catch (Exception ex)
             {
-                return new TSelectData<Model.IxsaVo.Items>(ErrorHelper.ErrorCode.UNKNOWN_EXCEPTION, ex);
+                return new TSelectData<Client.Model.IxsaVo.Items>(ErrorHelper.ErrorCode.UNKNOWN_EXCEPTION, ex);
             } finally
             {
                 // conn is still null if the auth check or the balance flag failed before the
@@ -105,12 +104,12 @@ $" B ON (STSABIT.STOK_KODU = B.STOK_KODU)) STSABIT", false);
                     conn.Dispose();
             }
         }
-        public TResult<Model.IxsaVo.Items> GetInternalById()
+        public TResult<Client.Model.IxsaVo.Items> GetInternalById()
         {
             Conn conn = null;
             try
             {
-                Model.IxsaVo.Items data = null;
+                Client.Model.IxsaVo.Items data = null;
                 CheckUserAuths(4, 16, TNXHakTipi.hoListele );
                 var p = GetItemBalanceParam();
                 conn = GetConnection();
@@ -136,7 +135,7 @@ $" B ON (STSABIT.STOK_KODU = B.STOK_KODU)) STSABIT",false);
                         var dt = ds.Tables[0];
                         var cqm = Query.Copy();
                         var r = dt.Rows[0];
-                        data = new Model.IxsaVo.Items();
+                        data = new Client.Model.IxsaVo.Items();
                         data.StokTemelBilgi = new ItemsPrimInfo();
                         data.StokTemelBilgi.ToJson(r);
                         if (p)
@@ -150,11 +149,11 @@ $" B ON (STSABIT.STOK_KODU = B.STOK_KODU)) STSABIT",false);
                         }
                     }
                 }
-                return new TResult<Model.IxsaVo.Items>(data, Query.qpm);
+                return new TResult<Client.Model.IxsaVo.Items>(data, Query.qpm);
             }
             catch(Exception ex)
             {
-                return new TResult<Model.IxsaVo.Items>(ErrorHelper.ErrorCode.UNKNOWN_EXCEPTION, ex);
+                return new TResult<Client.Model.IxsaVo.Items>(ErrorHelper.ErrorCode.UNKNOWN_EXCEPTION, ex);
             } finally
             {
                 if (conn.isAssigned())
@@ -162,7 +161,7 @@ $" B ON (STSABIT.STOK_KODU = B.STOK_KODU)) STSABIT",false);
             }
             
         }
-        public TResult<Model.IxsaVo.Items> PostInternal()
+        public TResult<Client.Model.IxsaVo.Items> PostInternal()
         {
             #region "IxsaVo"
             Stok stok = null;
@@ -192,11 +191,11 @@ $" B ON (STSABIT.STOK_KODU = B.STOK_KODU)) STSABIT",false);
                 stokEkBilgi = stok.EkBilgi();
                 Data.StokTemelBilgi.ToJson(stokTmlBlg);
                 Data.StokEkBilgi.ToJson(stokEkBilgi);
-                return new TResult<Model.IxsaVo.Items>(Data, Query.qpm);
+                return new TResult<Client.Model.IxsaVo.Items>(Data, Query.qpm);
             }
             catch (Exception ex)
             {
-                return new TResult<Model.IxsaVo.Items>(ErrorHelper.ErrorCode.UNKNOWN_EXCEPTION, ex);
+                return new TResult<Client.Model.IxsaVo.Items>(ErrorHelper.ErrorCode.UNKNOWN_EXCEPTION, ex);
             }
             finally
             {
@@ -206,7 +205,7 @@ $" B ON (STSABIT.STOK_KODU = B.STOK_KODU)) STSABIT",false);
                 DisposeComObject(stok);
             }
         }
-        public TResult<Model.IxsaVo.Items> PutInternal()
+        public TResult<Client.Model.IxsaVo.Items> PutInternal()
         {
             #region "IxsaVo"
             Stok stok = null;
@@ -234,11 +233,11 @@ $" B ON (STSABIT.STOK_KODU = B.STOK_KODU)) STSABIT",false);
                     Data.StokEkBilgi.ToJson(stokEkBilgi);
                     Data.StokTemelBilgi.ToJson(stokTmlBlg);
                 }
-				return new TResult<Model.IxsaVo.Items>(Data);
+				return new TResult<Client.Model.IxsaVo.Items>(Data);
 			}
             catch (Exception ex)
             {
-                return new TResult<Model.IxsaVo.Items>(ErrorHelper.ErrorCode.UNKNOWN_EXCEPTION, ex);
+                return new TResult<Client.Model.IxsaVo.Items>(ErrorHelper.ErrorCode.UNKNOWN_EXCEPTION, ex);
             }
             finally
             {
@@ -248,10 +247,10 @@ $" B ON (STSABIT.STOK_KODU = B.STOK_KODU)) STSABIT",false);
             }
 
         }
-        public TResult<Model.IxsaVo.Items> PatchInternal()
+        public TResult<Client.Model.IxsaVo.Items> PatchInternal()
         {
             // PATCH always answers METHOD_NOT_SUPPORTED.
-            return new TResult<Model.IxsaVo.Items>(ErrorHelper.ErrorCode.METHOD_NOT_SUPPORTED, null);
+            return new TResult<Client.Model.IxsaVo.Items>(ErrorHelper.ErrorCode.METHOD_NOT_SUPPORTED, null);
         }
         public TResult<string> DeleteInternal()
         {

@@ -1,8 +1,7 @@
-using IxsaVo.Rest.Core.Attributes;
 using IxsaVo.Rest.Core.BLL;
 using IxsaVo.Rest.Core.Helper;
 using IxsaVo.Rest.Core.Models;
-using IxsaVo.Rest.Model.IxsaVo;
+using IxsaVo.Rest.Client.Model.IxsaVo;
 using System.Collections.Generic;
 using System;
 using IxsaVo50;

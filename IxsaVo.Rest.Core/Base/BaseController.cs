@@ -5,6 +5,7 @@ using System.Runtime.InteropServices;
 using System.Security.Claims;
 using System.Text;
 using System.Web.Http;
+using Amib.Threading;
 using IxsaVo.Rest.Core.BLL;
 using IxsaVo.Rest.Core.Helper;
 using IxsaVo.Rest.Core.Models;
@@ -73,6 +74,35 @@ namespace IxsaVo.Rest.Core.Base
             if (!result.IsSuccessful)
                 throw new UnauthorizedAccessException(result.ErrorDesc);
             return result.Data;
+        }
+
+        /// <summary>
+        /// Runs the business call on the pool with the caller's login and answers 200 with its result,
+        /// or with an Unidentified_Error result when it throws; the wait ends after the thread timeout.
+        /// </summary>
+        protected HttpResponseMessage RunOnPool(TaskParams tp, Func<TaskParams, object> call)
+        {
+            WorkItemCallback work = state =>
+            {
+                try
+                {
+                    return Request.CreateResponse(HttpStatusCode.OK, call((TaskParams)state));
+                }
+                catch (Exception exc)
+                {
+                    return Request.CreateResponse(HttpStatusCode.OK, new TResult<object>(ErrorHelper.ErrorCode.Unidentified_Error, exc));
+                }
+            };
+            return (HttpResponseMessage)ThreadPoolManager.Self.QueueWorkItem(work, tp, tp.Get("auth") as JLogin, false).GetResult(Constant.TimeoutForThreadsAsMilliSeconds, false);
+        }
+
+        /// <summary>
+        /// Queues the write on the open transaction and answers that it was added.
+        /// </summary>
+        protected HttpResponseMessage AddToTransaction(TaskParams tp, string className, string functionName, string returnValue)
+        {
+            AddTransaction(new TransactionItem { ClassName = className, FunctionName = functionName, Param = tp, ReturnValue = returnValue });
+            return Request.CreateResponse(HttpStatusCode.OK, new TResult<object>(ErrorHelper.ErrorCode.RecordAddedToTransaction));
         }
 
         protected HttpResponseMessage ReturnError(HttpStatusCode statusCode)

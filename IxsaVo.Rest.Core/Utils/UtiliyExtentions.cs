@@ -1,3 +1,5 @@
+using IxsaVo.Rest.Core.Models.OAuth;
+
 namespace IxsaVo.Rest.Utils
 {
     public static class UtiliyExtentions
@@ -13,6 +15,14 @@ namespace IxsaVo.Rest.Utils
         public static bool isNotAssigned(this object value)
         {
             return !isAssigned(value);
+        }
+
+        /// <summary>
+        /// The SQL that gives the default when the expression is null, in the database's dialect.
+        /// </summary>
+        public static string DBNullValue(this JNVTTipi dbType, string expression, object defaultValue)
+        {
+            return $"{(dbType == JNVTTipi.Oracle ? "NVL" : "COALESCE")}({expression},{defaultValue})";
         }
     }
 }

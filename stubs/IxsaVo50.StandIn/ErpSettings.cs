@@ -16,6 +16,7 @@ namespace IxsaVo50
         public string Version { get; set; }
         public int DorlevelAnaSurum { get; set; }
         public int DorlevelAltSurum { get; set; }
+        public ErpDatabase Database { get; set; } = new ErpDatabase();
         public List<ErpCompany> Companies { get; set; } = new List<ErpCompany>();
         public List<ErpUser> Users { get; set; } = new List<ErpUser>();
 
@@ -64,6 +65,12 @@ namespace IxsaVo50
         }
     }
 
+    public class ErpDatabase
+    {
+        public string Host { get; set; }
+        public int Port { get; set; }
+    }
+
     public class ErpCompany
     {
         public string SirketAdi { get; set; }
@@ -88,5 +95,10 @@ namespace IxsaVo50
         public string Password { get; set; }
         public string IdmUserId { get; set; }
         public Dictionary<string, List<int>> Branches { get; set; } = new Dictionary<string, List<int>>(StringComparer.OrdinalIgnoreCase);
+
+        /// <summary>
+        /// The rights the user holds, as "module.right".
+        /// </summary>
+        public List<string> Rights { get; set; } = new List<string>();
     }
 }

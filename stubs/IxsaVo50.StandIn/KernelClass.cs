@@ -53,6 +53,10 @@ namespace IxsaVo50
             return new SirketClass(company, user, SubeKodu, VTKulAdi, VTKulSifre);
         }
 
+        public Stok yeniStok(Sirket Sirket) => new StokClass((SirketClass)Sirket);
+
+        public StokHareket yeniStokHareket(Sirket Sirket) => new StokHareketClass((SirketClass)Sirket);
+
         private static SirketList AuthorisedBranches(string companyName, ErpUser user)
         {
             var company = Settings.Company(companyName);

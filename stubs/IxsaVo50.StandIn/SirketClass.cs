@@ -1,8 +1,12 @@
 // Part of the ERP stand-in (see ErpSettings.cs).
+using System;
+using Npgsql;
+
 namespace IxsaVo50
 {
     /// <summary>
-    /// A company logged in with a user and a branch, working on the company's database.
+    /// A company logged in with a user and a branch, working on the company's database (named as
+    /// the company) with the login's database user.
     /// </summary>
     public class SirketClass : ISirket, Sirket
     {
@@ -11,14 +15,46 @@ namespace IxsaVo50
             Company = company;
             User = user;
             IntSubeKodu = branch;
-            DbUser = dbUser;
-            DbPassword = dbPassword;
+            ConnectionString = new NpgsqlConnectionStringBuilder
+            {
+                Host = ErpSettings.Current.Database.Host,
+                Port = ErpSettings.Current.Database.Port,
+                Database = company.SirketAdi,
+                Username = dbUser,
+                Password = dbPassword
+            }.ConnectionString;
         }
 
         public ErpCompany Company { get; }
         public ErpUser User { get; }
-        public string DbUser { get; }
-        public string DbPassword { get; }
+        public string ConnectionString { get; }
         public int IntSubeKodu { get; set; }
+
+        public bool HakKontrol(int ModulNo, int HakNo, TNXHakTipi HakTipi)
+        {
+            return User.Rights.Contains($"{ModulNo}.{HakNo}");
+        }
+
+        /// <summary>
+        /// Runs the work on the company's database in one transaction.
+        /// </summary>
+        public T Run<T>(Func<ErpDb, T> work)
+        {
+            using (var connection = new NpgsqlConnection(ConnectionString))
+            {
+                connection.Open();
+                using (var transaction = connection.BeginTransaction())
+                {
+                    var result = work(new ErpDb(connection, transaction));
+                    transaction.Commit();
+                    return result;
+                }
+            }
+        }
+
+        public void Run(Action<ErpDb> work)
+        {
+            Run(db => { work(db); return 0; });
+        }
     }
 }
