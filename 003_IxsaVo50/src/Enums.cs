@@ -20,6 +20,8 @@ namespace IxsaVo50
 
     public enum TVTTipi { }
 
+    public enum TDekontTip { }
+
     public enum TDorlevelAltSurum { }
 
     public enum TDorlevelAnaSurum { }

@@ -31,6 +31,9 @@ namespace IxsaVo50
         [DispId(0xd1)]
         [return: MarshalAs(UnmanagedType.Interface)]
         StokHareket yeniStokHareket([In, MarshalAs(UnmanagedType.Interface)] Sirket Sirket);
+        [DispId(0xd2)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        Dekomas yeniDekomas([In, MarshalAs(UnmanagedType.Interface)] Sirket Sirket);
     }
 
     [ComImport, Guid("6F0B5D7A-3C1E-4B8A-9F52-1D4E7C0A9B01")]

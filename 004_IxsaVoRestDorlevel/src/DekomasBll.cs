@@ -8,9 +8,9 @@ using IxsaVo.Rest.Core.DB;
 using IxsaVo.Rest.Core.Helper;
 using IxsaVo.Rest.Core.Models;
 using IxsaVo.Rest.Core.Models.DTO;
-using IxsaVo.Rest.Model;
-using IxsaVo.Rest.Model.Custom;
-using IxsaVo.Rest.Model.IxsaVo;
+using IxsaVo.Rest.Client.Model;
+using IxsaVo.Rest.Client.Model.Custom;
+using IxsaVo.Rest.Client.Model.IxsaVo;
 using IxsaVo.Rest.Utils;
 using IxsaVo50;
 using Newtonsoft.Json;
@@ -173,7 +173,7 @@ namespace IxsaVo.Rest.Dorlevel
                     // login.
                     data64Bit.NetSessionInfoJson = Auth.NetSessionInfo;
 
-                    var request = Json.JSonSerializer<StatementsHeader64BitSavePutRequest>.Serialize(data64Bit);
+                    var request = Client.Helper.JSonSerializer<StatementsHeader64BitSavePutRequest>.Serialize(data64Bit);
                     var response = My64BitServiceHelper.SaveStatmentsHeader(Auth, request, false);                  
 
                     if (response.IsSuccess)
@@ -244,7 +244,7 @@ namespace IxsaVo.Rest.Dorlevel
 
                     data64Bit.NetSessionInfoJson = Auth.NetSessionInfo;
 
-                    var request = Json.JSonSerializer<StatementsHeader64BitSavePutRequest>.Serialize(data64Bit);
+                    var request = Client.Helper.JSonSerializer<StatementsHeader64BitSavePutRequest>.Serialize(data64Bit);
                     // true marks an update; PostInternal passes false for a create.
                     var response = My64BitServiceHelper.SaveStatmentsHeader(Auth, request, true);
 
@@ -307,7 +307,7 @@ namespace IxsaVo.Rest.Dorlevel
             {
                 try
                 {
-                    var request = Json.JSonSerializer<StatementsHeader64BitDeleteRequest>.Serialize(new StatementsHeader64BitDeleteRequest() { NetSessionInfoJson = Auth.NetSessionInfo, Seri_No = param.Seri_No, Dekont_No = param.Dekont_No });
+                    var request = Client.Helper.JSonSerializer<StatementsHeader64BitDeleteRequest>.Serialize(new StatementsHeader64BitDeleteRequest() { NetSessionInfoJson = Auth.NetSessionInfo, Seri_No = param.Seri_No, Dekont_No = param.Dekont_No });
                     var response = My64BitServiceHelper.DeleteStatmentsHeader(Auth, request);
 
                     if (response.IsSuccess)
@@ -393,7 +393,7 @@ namespace IxsaVo.Rest.Dorlevel
                 {
                     // DekontTip must have a value; Nullable.Value throws on null, and the caller
                     // turns that into an error result.
-                    dekont = dekomas.KalemEkle(m.DekontTip.Value);
+                    dekont = dekomas.KalemEkle((TDekontTip)m.DekontTip.Value);
                     m.ToCom(ref dekont);
                 }
             }

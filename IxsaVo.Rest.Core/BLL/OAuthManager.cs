@@ -55,6 +55,11 @@ namespace IxsaVo.Rest.Core.BLL
                 kernel = new KernelClass();
                 jLogin.NSirket = kernel.yeniSirket((TVTTipi)(int)jLogin.DbType, jLogin.DbName, jLogin.DbUser, jLogin.DbPassword, jLogin.DorlevelUser, jLogin.DorlevelPassword, jLogin.BranchCode);
                 jLogin.NKernel = kernel;
+                jLogin.NetSessionInfo = new JLogin
+                {
+                    DbType = jLogin.DbType, DbName = jLogin.DbName, BranchCode = jLogin.BranchCode, DorlevelUser = jLogin.DorlevelUser,
+                    DorlevelPassword = jLogin.DorlevelPassword, DbUser = jLogin.DbUser, DbPassword = jLogin.DbPassword
+                }.ToString();
                 lock (logins)
                 {
                     Load();

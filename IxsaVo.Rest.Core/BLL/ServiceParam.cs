@@ -19,5 +19,6 @@ namespace IxsaVo.Rest.Core.BLL
         public string DbProvider { get; set; } = "System.Data.SqlClient";
         public string DbServer { get; set; }
         public int DbPort { get; set; }
+        public string My64BitServiceUrl { get; set; }
     }
 }

@@ -21,7 +21,9 @@ namespace IxsaVo.Rest.Core.Models
         {
             { typeof(ItemsPrimInfo), ("STSABIT", new[] { "STOK_KODU" }) },
             { typeof(ItemsSuppInfo), ("STSABITEK", new[] { "STOK_KODU" }) },
-            { typeof(ItemTransactions), ("STOKHAR", new[] { "INCKEYNO" }) }
+            { typeof(ItemTransactions), ("STOKHAR", new[] { "INCKEYNO" }) },
+            { typeof(StatementsHeader), ("DEKOMAS", new[] { "SERI_NO", "DEKONT_NO" }) },
+            { typeof(Statements), ("DEKONT", new[] { "SERI_NO", "DEKONT_NO", "SIRA_NO" }) }
         };
 
         public RequestParamManager qpm { get; set; }

@@ -57,6 +57,8 @@ namespace IxsaVo50
 
         public StokHareket yeniStokHareket(Sirket Sirket) => new StokHareketClass((SirketClass)Sirket);
 
+        public Dekomas yeniDekomas(Sirket Sirket) => new DekomasClass((SirketClass)Sirket);
+
         private static SirketList AuthorisedBranches(string companyName, ErpUser user)
         {
             var company = Settings.Company(companyName);

@@ -11,15 +11,18 @@ using IxsaVo.Rest.Core.BLL;
 namespace IxsaVo.Rest.Tests
 {
     /// <summary>
-    /// The service started once, as its exe starts it, for all the tests.
+    /// The service started once, as its exe starts it, with the 64-bit helper service stand-in, for all
+    /// the tests.
     /// </summary>
     public class ServiceFixture : IDisposable
     {
         private readonly IDisposable service;
+        private readonly IDisposable helperService;
 
         public ServiceFixture()
         {
             service = Service.Program.Start();
+            helperService = My64BitService.My64BitServiceHost.Start(ServiceParamManager.Self.Param.My64BitServiceUrl);
             Client = new HttpClient { BaseAddress = new Uri(ServiceParamManager.Self.Param.Url) };
         }
 
@@ -75,6 +78,7 @@ namespace IxsaVo.Rest.Tests
         public void Dispose()
         {
             Client.Dispose();
+            helperService.Dispose();
             service.Dispose();
         }
     }

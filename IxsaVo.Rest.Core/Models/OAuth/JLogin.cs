@@ -23,6 +23,9 @@ namespace IxsaVo.Rest.Core.Models.OAuth
         public string IDMUserId { get; set; }
         public string AccessToken { get; set; }
         public RefreshTokenInfo RefreshTokenInfo { get; set; }
+        /// <summary>
+        /// The ERP session as another program opens it again: the login's JSON.
+        /// </summary>
         public string NetSessionInfo { get; set; }
         public bool IsTrusted { get; set; }
 
