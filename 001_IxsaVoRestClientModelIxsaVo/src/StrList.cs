@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Newtonsoft.Json;
 
 namespace IxsaVo.Rest.Client.Model.IxsaVo
@@ -9,5 +10,8 @@ namespace IxsaVo.Rest.Client.Model.IxsaVo
     {
         [JsonProperty(NullValueHandling = NullValueHandling.Ignore)]
         public Meta Meta { get; set; }
+
+        [JsonProperty(NullValueHandling = NullValueHandling.Ignore)]
+        public List<string> Items { get; set; }
     }
 }

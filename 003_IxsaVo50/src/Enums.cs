@@ -22,6 +22,8 @@ namespace IxsaVo50
 
     public enum TDekontTip { }
 
+    public enum TFaturaTip { }
+
     public enum TDorlevelAltSurum { }
 
     public enum TDorlevelAnaSurum { }

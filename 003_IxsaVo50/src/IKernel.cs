@@ -34,6 +34,12 @@ namespace IxsaVo50
         [DispId(0xd2)]
         [return: MarshalAs(UnmanagedType.Interface)]
         Dekomas yeniDekomas([In, MarshalAs(UnmanagedType.Interface)] Sirket Sirket);
+        [DispId(0xd3)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        NetRS yeniNetRS([In, MarshalAs(UnmanagedType.Interface)] Sirket Sirket);
+        [DispId(0xd4)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        TopluFatura yeniTopluFatura([In, MarshalAs(UnmanagedType.Interface)] Sirket Sirket, [In, MarshalAs(UnmanagedType.I4)] TFaturaTip FaturaTip);
     }
 
     [ComImport, Guid("6F0B5D7A-3C1E-4B8A-9F52-1D4E7C0A9B01")]

@@ -10,7 +10,7 @@ using IxsaVo.Rest.Core.Helper;
 using IxsaVo.Rest.Core.Models;
 using IxsaVo.Rest.Core.Models.DTO;
 using IxsaVo.Rest.Core.Models.OAuth;
-using IxsaVo.Rest.Model.Custom;
+using IxsaVo.Rest.Client.Model.Custom;
 using IxsaVo.Rest.Utils;
 using IxsaVo50;
 

@@ -1,8 +1,7 @@
-using IxsaVo.Rest.Core.Attributes;
 using IxsaVo.Rest.Core.BLL;
 using IxsaVo.Rest.Core.Helper;
 using IxsaVo.Rest.Core.Models;
-using IxsaVo.Rest.Model.IxsaVo;
+using IxsaVo.Rest.Client.Model.IxsaVo;
 using System;
 using IxsaVo50;
 using IxsaVo.Rest.Core.Models.DTO;
@@ -31,7 +30,7 @@ namespace IxsaVo.Rest.Dorlevel
             {
                 // The invoice type is fixed when the object is created, so it comes from Data
                 // before the other options are applied.
-                topluF = ((IKernel)Auth.NKernel).yeniTopluFatura(Auth.NSirket, Data.FaturaTip);
+                topluF = ((IKernel)Auth.NKernel).yeniTopluFatura(Auth.NSirket, (TFaturaTip)Data.FaturaTip);
                 Data.ToCom(ref topluF);
                 topluF.IrsaliyeleriFaturalastir();
                 // A fresh result object is returned, with its list created before ToJson fills it

@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Reflection;
+using IxsaVo.Rest.Client.Model.IxsaVo;
+using IxsaVo50;
 
 namespace IxsaVo.Rest.Utils
 {
@@ -54,6 +56,14 @@ namespace IxsaVo.Rest.Utils
                 if (from != null)
                     property.SetValue(model, ConvertTo(from.GetValue(com), property.PropertyType));
             }
+        }
+
+        /// <summary>
+        /// Fills the list with the ERP's strings.
+        /// </summary>
+        public static void ToJson(this StrList list, NetStrList com)
+        {
+            list.Items = Enumerable.Range(0, com.Count).Select(com.Strings).ToList();
         }
 
         /// <summary>

@@ -1,3 +1,5 @@
+using System;
+using Newtonsoft.Json.Linq;
 using IxsaVo.Rest.Core.Models.OAuth;
 
 namespace IxsaVo.Rest.Utils
@@ -15,6 +17,14 @@ namespace IxsaVo.Rest.Utils
         public static bool isNotAssigned(this object value)
         {
             return !isAssigned(value);
+        }
+
+        /// <summary>
+        /// A column value as JSON; a database null is a JSON null.
+        /// </summary>
+        public static JToken GetValue(this object value)
+        {
+            return value == null || value is DBNull ? JValue.CreateNull() : JToken.FromObject(value);
         }
 
         /// <summary>

@@ -59,6 +59,10 @@ namespace IxsaVo50
 
         public Dekomas yeniDekomas(Sirket Sirket) => new DekomasClass((SirketClass)Sirket);
 
+        public NetRS yeniNetRS(Sirket Sirket) => new NetRSClass((SirketClass)Sirket);
+
+        public TopluFatura yeniTopluFatura(Sirket Sirket, TFaturaTip FaturaTip) => new TopluFaturaClass((SirketClass)Sirket, FaturaTip);
+
         private static SirketList AuthorisedBranches(string companyName, ErpUser user)
         {
             var company = Settings.Company(companyName);
