@@ -40,6 +40,12 @@ namespace IxsaVo50
         [DispId(0xd4)]
         [return: MarshalAs(UnmanagedType.Interface)]
         TopluFatura yeniTopluFatura([In, MarshalAs(UnmanagedType.Interface)] Sirket Sirket, [In, MarshalAs(UnmanagedType.I4)] TFaturaTip FaturaTip);
+        [DispId(0xd5)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        Mustahsil yeniMustahsil([In, MarshalAs(UnmanagedType.Interface)] Sirket Sirket);
+        [DispId(0xd6)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        WFTObject yeniWFTObject([In, MarshalAs(UnmanagedType.Interface)] Sirket Sirket);
     }
 
     [ComImport, Guid("6F0B5D7A-3C1E-4B8A-9F52-1D4E7C0A9B01")]

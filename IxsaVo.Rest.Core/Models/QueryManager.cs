@@ -23,7 +23,10 @@ namespace IxsaVo.Rest.Core.Models
             { typeof(ItemsSuppInfo), ("STSABITEK", new[] { "STOK_KODU" }) },
             { typeof(ItemTransactions), ("STOKHAR", new[] { "INCKEYNO" }) },
             { typeof(StatementsHeader), ("DEKOMAS", new[] { "SERI_NO", "DEKONT_NO" }) },
-            { typeof(Statements), ("DEKONT", new[] { "SERI_NO", "DEKONT_NO", "SIRA_NO" }) }
+            { typeof(Statements), ("DEKONT", new[] { "SERI_NO", "DEKONT_NO", "SIRA_NO" }) },
+            { typeof(ProducerReceiptHeader), ("MUSTAHSIL", new[] { "FATIRS_NO" }) },
+            { typeof(ProducerReceiptLines), ("MUSTAHSILKALEM", new[] { "STRA_FATIRSNO", "SIRA" }) },
+            { typeof(WorkFlow), ("WFTOBJECT", new[] { "ID" }) }
         };
 
         public RequestParamManager qpm { get; set; }

@@ -63,6 +63,10 @@ namespace IxsaVo50
 
         public TopluFatura yeniTopluFatura(Sirket Sirket, TFaturaTip FaturaTip) => new TopluFaturaClass((SirketClass)Sirket, FaturaTip);
 
+        public Mustahsil yeniMustahsil(Sirket Sirket) => new MustahsilClass((SirketClass)Sirket);
+
+        public WFTObject yeniWFTObject(Sirket Sirket) => new WFTObjectClass((SirketClass)Sirket);
+
         private static SirketList AuthorisedBranches(string companyName, ErpUser user)
         {
             var company = Settings.Company(companyName);

@@ -4,7 +4,7 @@ using IxsaVo.Rest.Core.BLL;
 using IxsaVo.Rest.Core.Helper;
 using IxsaVo.Rest.Core.Models;
 using IxsaVo.Rest.Core.Models.DTO;
-using IxsaVo.Rest.Model.IxsaVo;
+using IxsaVo.Rest.Client.Model.IxsaVo;
 using IxsaVo.Rest.Service.Helper.Extensions;
 using IxsaVo.Rest.Utils;
 using Newtonsoft.Json.Linq;
@@ -336,7 +336,7 @@ namespace IxsaVo.Rest.Service.Controllers
         [SwaggerResponse(HttpStatusCode.BadRequest)]
         [SwaggerResponse(HttpStatusCode.Unauthorized)]
         [SwaggerResponse(HttpStatusCode.NotFound)]
-        public HttpResponseMessage ChangeProducerNumber(Model.Custom.ChangeProducerNumberParam restParam)
+        public HttpResponseMessage ChangeProducerNumber(Client.Model.Custom.ChangeProducerNumberParam restParam)
         {
             try
             {

@@ -9,7 +9,7 @@ using IxsaVo.Rest.Core.Models.DTO;
 using IxsaVo.Rest.Core.Models;
 using IxsaVo.Rest.Core.BLL;
 using IxsaVo.Rest.Core.Helper;
-using IxsaVo.Rest.Model.IxsaVo;
+using IxsaVo.Rest.Client.Model.IxsaVo;
 using IxsaVo.Rest.Dorlevel;
 using IxsaVo.Rest.Service.Helper;
 using IxsaVo.Rest.Service.Helper.Extensions;
@@ -127,7 +127,7 @@ namespace IxsaVo.Rest.Service.Controllers
             {
                 TaskParams tp = GetUnAuthTaskParam;
 
-                return Request.CreateResponse(HttpStatusCode.OK, ModelCommon.GetRestObjectDescription(typeof(Model.IxsaVo.WorkFlow)));
+                return Request.CreateResponse(HttpStatusCode.OK, ModelCommon.GetRestObjectDescription(typeof(Client.Model.IxsaVo.WorkFlow)));
             }
             catch (Exception ex)
             {
