@@ -75,6 +75,7 @@ namespace IxsaVo50
     {
         public string SirketAdi { get; set; }
         public int SirketYili { get; set; }
+        public int SirketKodu { get; set; }
         public string DevirSirket { get; set; }
         public int DevirYili { get; set; }
         public List<ErpBranch> Branches { get; set; } = new List<ErpBranch>();

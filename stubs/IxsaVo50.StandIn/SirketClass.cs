@@ -8,7 +8,7 @@ namespace IxsaVo50
     /// A company logged in with a user and a branch, working on the company's database (named as
     /// the company) with the login's database user.
     /// </summary>
-    public class SirketClass : ISirket, Sirket
+    public partial class SirketClass : ISirket, Sirket
     {
         public SirketClass(ErpCompany company, ErpUser user, int branch, string dbUser, string dbPassword)
         {
@@ -29,6 +29,7 @@ namespace IxsaVo50
         public ErpUser User { get; }
         public string ConnectionString { get; }
         public int IntSubeKodu { get; set; }
+        public int SirketKodu => Company.SirketKodu;
 
         public bool HakKontrol(int ModulNo, int HakNo, TNXHakTipi HakTipi)
         {

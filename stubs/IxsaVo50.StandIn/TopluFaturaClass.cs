@@ -44,7 +44,7 @@ namespace IxsaVo50
                     .Where(n => Between((string)n["CARI_KODU"], AltCariKodu, UstCariKodu) && Between((string)n["IRSALIYE_NO"], AltIrsaliyeNumarasi, UstIrsaliyeNumarasi))
                     .Where(n => (DateTime)n["TARIH"] >= AltIrsaliyeTarihi && (UstIrsaliyeTarihi == DateTime.MinValue || (DateTime)n["TARIH"] <= UstIrsaliyeTarihi))
                     .GroupBy(n => IrsaliyelerBirlessin ? (string)n["CARI_KODU"] : (string)n["IRSALIYE_NO"]);
-                var last = Convert.ToString(db.Scalar("SELECT MAX(FATURA_NO) FROM FATURA"));
+                var last = Convert.ToString(db.Scalar("SELECT MAX(FATURA_NO) FROM FATURA WHERE FATURA_NO ~ '^F[0-9]{14}$'"));
                 var number = string.IsNullOrEmpty(last) ? 0 : long.Parse(last.Substring(1));
                 foreach (var invoice in notes)
                 {

@@ -15,15 +15,13 @@ namespace IxsaVo.Rest.Service.Controllers
     using Amib.Threading;
     using IxsaVo.Rest.Core;
     using IxsaVo.Rest.Core.BLL;
-    using IxsaVo.Rest.Core.Data;
     using IxsaVo.Rest.Core.Base;
     using IxsaVo.Rest.Core.Helper;
     using IxsaVo.Rest.Core.Models;
     using IxsaVo.Rest.Core.Models.DTO;
     using IxsaVo.Rest.Core.Models.OAuth;
-    using IxsaVo.Rest.Core.Models.SwaggerModels;
-    using IxsaVo.Rest.Model.Custom;
-    using IxsaVo.Rest.Model.IxsaVo;
+    using IxsaVo.Rest.Client.Model.Custom;
+    using IxsaVo.Rest.Client.Model.IxsaVo;
     using IxsaVo.Rest.Dorlevel;
     using IxsaVo.Rest.Service.Helper;
     using IxsaVo.Rest.Service.Helper.Extensions;
@@ -72,7 +70,7 @@ namespace IxsaVo.Rest.Service.Controllers
                 // The body is whatever ModelCommon.GetRestObjectDescription returns for the
                 // Model.IxsaVo.Company type, sent with status 200. The type is named with its
                 // full namespace because several model namespaces are imported above.
-                return Request.CreateResponse(HttpStatusCode.OK, ModelCommon.GetRestObjectDescription(typeof(Model.IxsaVo.Company)));
+                return Request.CreateResponse(HttpStatusCode.OK, ModelCommon.GetRestObjectDescription(typeof(Client.Model.IxsaVo.Company)));
             }
             catch (Exception exc)
             {
