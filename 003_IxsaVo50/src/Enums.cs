@@ -24,6 +24,12 @@ namespace IxsaVo50
 
     public enum TFaturaTip { }
 
+    public enum TGirisCikis
+    {
+        gcGiris = 0,
+        gcCikis = 1
+    }
+
     public enum TDorlevelAltSurum { }
 
     public enum TDorlevelAnaSurum { }

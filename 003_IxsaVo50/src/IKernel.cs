@@ -46,6 +46,9 @@ namespace IxsaVo50
         [DispId(0xd6)]
         [return: MarshalAs(UnmanagedType.Interface)]
         WFTObject yeniWFTObject([In, MarshalAs(UnmanagedType.Interface)] Sirket Sirket);
+        [DispId(0xd7)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        SerbestUSK yeniSerbestUSK([In, MarshalAs(UnmanagedType.Interface)] Sirket Sirket);
     }
 
     [ComImport, Guid("6F0B5D7A-3C1E-4B8A-9F52-1D4E7C0A9B01")]

@@ -26,7 +26,9 @@ namespace IxsaVo.Rest.Core.Models
             { typeof(Statements), ("DEKONT", new[] { "SERI_NO", "DEKONT_NO", "SIRA_NO" }) },
             { typeof(ProducerReceiptHeader), ("MUSTAHSIL", new[] { "FATIRS_NO" }) },
             { typeof(ProducerReceiptLines), ("MUSTAHSILKALEM", new[] { "STRA_FATIRSNO", "SIRA" }) },
-            { typeof(WorkFlow), ("WFTOBJECT", new[] { "ID" }) }
+            { typeof(WorkFlow), ("WFTOBJECT", new[] { "ID" }) },
+            { typeof(FinishedGoodsReceiptWChanges), ("USK", new[] { "URETSON_FISNO" }) },
+            { typeof(FinishedGoodsReceiptWChangesLines), ("USKKALEM", new[] { "FISNO", "INDEX" }) }
         };
 
         public RequestParamManager qpm { get; set; }

@@ -67,6 +67,8 @@ namespace IxsaVo50
 
         public WFTObject yeniWFTObject(Sirket Sirket) => new WFTObjectClass((SirketClass)Sirket);
 
+        public SerbestUSK yeniSerbestUSK(Sirket Sirket) => new SerbestUSKClass((SirketClass)Sirket);
+
         private static SirketList AuthorisedBranches(string companyName, ErpUser user)
         {
             var company = Settings.Company(companyName);

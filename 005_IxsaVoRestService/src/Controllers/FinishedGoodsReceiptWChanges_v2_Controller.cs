@@ -7,7 +7,7 @@ using IxsaVo.Rest.Core.Helper;
 using IxsaVo.Rest.Core.Models;
 using IxsaVo.Rest.Core.Models.DTO;
 using IxsaVo.Rest.Core.Models.OAuth;
-using IxsaVo.Rest.Model.IxsaVo;
+using IxsaVo.Rest.Client.Model.IxsaVo;
 using IxsaVo.Rest.Dorlevel;
 using IxsaVo.Rest.Service.Helper;
 using IxsaVo.Rest.Service.Helper.Extensions;
