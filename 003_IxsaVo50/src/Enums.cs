@@ -9,7 +9,12 @@ namespace IxsaVo50
         otIlk = 1
     }
 
-    public enum TTransactionTipi { }
+    public enum TTransactionTipi
+    {
+        ttBaslat = 0,
+        ttOnayla = 1,
+        ttGeriAl = 2
+    }
 
     public enum TNXHakTipi
     {

@@ -73,6 +73,12 @@ namespace IxsaVo50
         bool ModulIslemTipiAyarla([In, MarshalAs(UnmanagedType.BStr)] string ModulIslemTipi);
         [DispId(0xdc)]
         bool OzelParametreVarMi([In, MarshalAs(UnmanagedType.BStr)] string ParametreAdi);
+        /// <summary>
+        /// Begins, commits or rolls back the company's transaction; while it is open, the records
+        /// written with TransactSupport off belong to it.
+        /// </summary>
+        [DispId(0xdd)]
+        void DorlevelTransaction([In, MarshalAs(UnmanagedType.I4)] TTransactionTipi TransactionTipi);
     }
 
     [ComImport, Guid("6F0B5D7A-3C1E-4B8A-9F52-1D4E7C0A9B10")]

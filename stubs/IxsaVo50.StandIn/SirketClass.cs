@@ -1,5 +1,6 @@
 // Part of the ERP stand-in (see ErpSettings.cs).
 using System;
+using System.Runtime.InteropServices;
 using Npgsql;
 
 namespace IxsaVo50
@@ -36,11 +37,48 @@ namespace IxsaVo50
             return User.Rights.Contains($"{ModulNo}.{HakNo}");
         }
 
+        private NpgsqlConnection transactionConnection;
+        private NpgsqlTransaction transaction;
+
         /// <summary>
-        /// Runs the work on the company's database in one transaction.
+        /// The company's transaction is one transaction of its database.
+        /// </summary>
+        public void DorlevelTransaction(TTransactionTipi TransactionTipi)
+        {
+            if (TransactionTipi == TTransactionTipi.ttBaslat)
+            {
+                if (transaction != null)
+                    throw new COMException("Şirkette açık bir transaction var.");
+                transactionConnection = new NpgsqlConnection(ConnectionString);
+                transactionConnection.Open();
+                transaction = transactionConnection.BeginTransaction();
+                return;
+            }
+            if (transaction == null)
+                throw new COMException("Şirkette açık bir transaction yok.");
+            try
+            {
+                if (TransactionTipi == TTransactionTipi.ttOnayla)
+                    transaction.Commit();
+                else
+                    transaction.Rollback();
+            }
+            finally
+            {
+                transactionConnection.Dispose();
+                transactionConnection = null;
+                transaction = null;
+            }
+        }
+
+        /// <summary>
+        /// Runs the work on the company's database: in the company's transaction while one is open,
+        /// else in a transaction of its own.
         /// </summary>
         public T Run<T>(Func<ErpDb, T> work)
         {
+            if (transaction != null)
+                return work(new ErpDb(transactionConnection, transaction));
             using (var connection = new NpgsqlConnection(ConnectionString))
             {
                 connection.Open();

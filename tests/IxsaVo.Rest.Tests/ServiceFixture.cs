@@ -65,14 +65,14 @@ namespace IxsaVo.Rest.Tests
             return JObject.Parse(response.Content.ReadAsStringAsync().Result);
         }
 
-        public string AccessToken(string user = "AYSE", string password = "ayse123", string branch = "0")
+        public string AccessToken(string user = "AYSE", string password = "ayse123", string branch = "0", string company = "DEMO2024")
         {
-            return (string)Login(user, password, branch)["access_token"];
+            return (string)Login(user, password, branch, company)["access_token"];
         }
 
-        public JObject Login(string user = "AYSE", string password = "ayse123", string branch = "0")
+        public JObject Login(string user = "AYSE", string password = "ayse123", string branch = "0", string company = "DEMO2024")
         {
-            return Token("grant_type", "password", "username", user, "password", password, "dbname", "DEMO2024", "branchcode", branch, "dbtype", "0", "dbuser", "erp", "dbpassword", "erp");
+            return Token("grant_type", "password", "username", user, "password", password, "dbname", company, "branchcode", branch, "dbtype", "0", "dbuser", "erp", "dbpassword", "erp");
         }
 
         public void Dispose()
