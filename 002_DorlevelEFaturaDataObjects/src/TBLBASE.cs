@@ -29,7 +29,7 @@ namespace Dorlevel.EFatura.DataObjects
         /// Returns null for a declared property that was never set, and throws for an undeclared
         /// name.
         /// </summary>
-        public object GetPropertyValue(string propertyName)
+        public object GetPropertyValue([CallerMemberName] string propertyName = null)
         {
             if (GetType().GetProperty(propertyName) == null)
                 throw new Exception(string.Format("Field not found:{0}", propertyName));
@@ -52,6 +52,20 @@ namespace Dorlevel.EFatura.DataObjects
                 _backingStore[propertyName] = value;
             else
                 _backingStore.Add(propertyName, value);
+        }
+
+        /// <summary>
+        /// Sets the value of the calling property.
+        /// </summary>
+        public void SetPropertyValue(object value, [CallerMemberName] object propertyName = null)
+        {
+            SetPropertyValue((string)propertyName, value);
+        }
+
+        [ComVisible(false)]
+        public DbParameter CreateParameters(DbCommand cmd)
+        {
+            return CreateParameters(cmd, null);
         }
 
         [ComVisible(false)]
@@ -89,7 +103,7 @@ namespace Dorlevel.EFatura.DataObjects
                 dbParameter = cmd.CreateParameter();
                 dbParameter.ParameterName = properyInfo.Name;
                 dbParameter.DbType = TypeMapper.GetDbType(properyInfo.PropertyType);
-                dbParameter.Value = val ?? DBNull.Value;
+                dbParameter.Value = val is Enum ? Convert.ToInt16(val) : val ?? DBNull.Value;
 
                 // Always stamped with local DateTime.Now, overriding any value set on the object.
                 if (dbParameter.ParameterName.Equals("KAYITTARIHI", StringComparison.InvariantCultureIgnoreCase))

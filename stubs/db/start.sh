@@ -1,7 +1,8 @@
 #!/usr/bin/env bash
 # Stand-in for the ERP's database server (SQL Server): a fresh PostgreSQL cluster in a temporary folder,
 # listening on 127.0.0.1 at the DbPort of 005's Data/ServiceParam.json, with role erp (password erp) and one
-# database per company of the ERP stand-in, each loaded from schema.sql and seed.sql.
+# database per company of the ERP stand-in, each loaded from schema.sql and seed.sql, and the e-invoice
+# database EFATURA (efatura.sql).
 set -euo pipefail
 here="$(cd "$(dirname "$0")" && pwd)"
 port=$(python3 -c "import json,sys; print(json.load(open(sys.argv[1]))['DbPort'])" "$here/../../005_IxsaVoRestService/src/Data/ServiceParam.json")
@@ -22,4 +23,6 @@ for company in $(python3 -c "import json,sys; print(' '.join(c['SirketAdi'] for 
     sql -d postgres -c "CREATE DATABASE \"$company\" OWNER erp"
     cat "$here/schema.sql" "$here/seed.sql" | sql -d "$company" -c "SET ROLE erp" -f -
 done
+sql -d postgres -c "CREATE DATABASE \"EFATURA\" OWNER erp"
+cat "$here/efatura.sql" | sql -d EFATURA -c "SET ROLE erp" -f -
 echo "PostgreSQL stand-in listening on 127.0.0.1:$port ($data)"

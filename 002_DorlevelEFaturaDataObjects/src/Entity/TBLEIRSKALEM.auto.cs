@@ -1,10 +1,8 @@
-using Dorlevel.EFatura.DataObjects.Base;
 using Dorlevel.EFatura.DataObjects.Enums;
 using System;
 using Newtonsoft.Json;
 using Dorlevel.EFatura.DataObjects.Entity;
 using System.Runtime.InteropServices;
-using Dorlevel.EFatura.ExtensionMethods.Base;
 
 namespace Dorlevel.EFatura.DataObjects.Entity
 {

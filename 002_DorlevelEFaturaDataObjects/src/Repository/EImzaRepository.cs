@@ -213,7 +213,7 @@ namespace Dorlevel.EFatura.DataObjects.Repository
                     parameter.ParameterName = "KULLANIM_YERI";
                     parameter.DbType = DbType.Int16;
                     // The enum value is passed as its underlying number, typed Int16.
-                    parameter.Value = usageType;
+                    parameter.Value = (short)usageType;
                     command.Parameters.Add(parameter);
 
                     FixCommand(command);
@@ -571,7 +571,7 @@ namespace Dorlevel.EFatura.DataObjects.Repository
                         dbParameter = command.CreateParameter();
                         dbParameter.ParameterName = "KULLANIM_YERI";
                         dbParameter.DbType = DbType.Int16;
-                        dbParameter.Value = usageType;
+                        dbParameter.Value = (short)usageType;
                         command.Parameters.Add(dbParameter);
 
                         FixCommand(command);

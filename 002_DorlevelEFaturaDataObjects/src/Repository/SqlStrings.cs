@@ -1,0 +1,80 @@
+namespace Dorlevel.EFatura.DataObjects.Repository
+{
+    /// <summary>
+    /// The SQL of the repositories. A key ending in Sql runs on SQL Server and one ending in Ora on
+    /// Oracle; the others run on both. Through FixCommand, {0} is the table prefix and @NAME the
+    /// provider's bind marker; the Check keys run as they are.
+    /// </summary>
+    public static class SqlStrings
+    {
+        private const string EImzaRegColumns = "COMPUTERNAME, SIRKET, ISLETME_KODU, TEST, SEAL_USAGE, SEAL_LIBRARY, SEAL_PASSWORD, SLOTID, " +
+            "CERTIFICATE_HANDLE, PUBLICKEY_HANDLE, PRIVATEKEY_HANDLE, INTEGRATOR_USER, INTEGRATOR_OLDDATA, INTEGRATOR_PASSWORD, " +
+            "INTEGRATOR_VERSION, INTEGRATOR_BRANCH, C_YEDEK1, C_YEDEK2, D_YEDEK1, D_YEDEK2, F_YEDEK1, F_YEDEK2, I_YEDEK1, I_YEDEK2, " +
+            "S_YEDEK1, S_YEDEK2, KULLANIM_YERI";
+
+        private const string EImzaRegKey = "COMPUTERNAME=@COMPUTERNAME AND SIRKET=@SIRKET AND ISLETME_KODU=@ISLETME_KODU";
+
+        public static string GetCollation = "SELECT collation_name, @@VERSION AS Version FROM sys.databases WHERE name=@DATABASENAME";
+
+        public static string InsertEFaturaLog = "INSERT INTO {0}TBLEFATLOG (INFOLOG, TARIH) VALUES (@INFOLOG, @TARIH)";
+
+        /// <summary>
+        /// Envelopes sent since @QDATE that are still waiting (status 0 or none yet).
+        /// </summary>
+        public static string GetToBeQueriedEnvelopes = "SELECT INCKEYNO, ZARFID FROM {0}TBLEFATZARF WHERE KAYITTARIHI >= @QDATE AND COALESCE(DURUM, 0) = 0";
+
+        public static string UpdateZarfForInternalService = "UPDATE {0}TBLEFATZARF SET DURUM=@DURUM, ACIKLAMA=@ACIKLAMA, GUNCELLEMETARIHI=@GUNCELLEMETARIHI WHERE INCKEYNO=@INCKEYNO";
+
+        /// <summary>
+        /// Envelopes sent before @DATE that have no status from the system yet.
+        /// </summary>
+        public static string GetEnvelopesNotHaveSystemResponse = "SELECT INCKEYNO FROM {0}TBLEFATZARF WHERE DURUM IS NULL AND KAYITTARIHI <= @DATE";
+
+        public static string InsertEImzaReg = "INSERT INTO {0}TBLEIMZAREG (" + EImzaRegColumns + ") VALUES (@" + EImzaRegColumns.Replace(", ", ", @") + ")";
+
+        /// <summary>
+        /// The definition of the usage type, or the computer's definition for all usage types.
+        /// </summary>
+        public static string GetEImzaReg = "SELECT " + EImzaRegColumns + " FROM {0}TBLEIMZAREG WHERE " + EImzaRegKey + " AND KULLANIM_YERI IN (@KULLANIM_YERI, 0)";
+
+        public static string GetAllEImzaRegByComputer = "SELECT " + EImzaRegColumns + " FROM {0}TBLEIMZAREG WHERE COMPUTERNAME=@COMPUTERNAME";
+
+        public static string GetAllEImzaReg = "SELECT " + EImzaRegColumns + " FROM {0}TBLEIMZAREG";
+
+        public static string DeleteEImzaReg = "DELETE FROM {0}TBLEIMZAREG WHERE " + EImzaRegKey;
+
+        public static string DeleteEImzaRegWithUsageType = "DELETE FROM {0}TBLEIMZAREG WHERE " + EImzaRegKey + " AND KULLANIM_YERI=@KULLANIM_YERI";
+
+        public static string UpdateAllEImzaRegPasswords = "UPDATE {0}TBLEIMZAREG SET INTEGRATOR_PASSWORD=@NEWPASSWORD WHERE INTEGRATOR_USER=@INTEGRATORUSER";
+
+        public static string GetAllEImzaRegSYEDEK1 = "SELECT " + EImzaRegColumns + " FROM {0}TBLEIMZAREG WHERE S_YEDEK1 LIKE @INTEGRATORUSER";
+
+        public static string CreateEImzaRegSql = "CREATE TABLE {0}TBLEIMZAREG (COMPUTERNAME VARCHAR(50) NOT NULL, SIRKET VARCHAR(50) NOT NULL, " +
+            "ISLETME_KODU SMALLINT NOT NULL, TEST BIT NOT NULL, SEAL_USAGE BIT NOT NULL, SEAL_LIBRARY VARCHAR(250), SEAL_PASSWORD VARCHAR(100), " +
+            "SLOTID INT NULL, CERTIFICATE_HANDLE INT NULL, PUBLICKEY_HANDLE INT NULL, PRIVATEKEY_HANDLE INT NULL, INTEGRATOR_USER VARCHAR(100), " +
+            "INTEGRATOR_OLDDATA VARCHAR(250), INTEGRATOR_PASSWORD VARCHAR(100), INTEGRATOR_VERSION VARCHAR(50), INTEGRATOR_BRANCH SMALLINT, " +
+            "C_YEDEK1 CHAR(1), C_YEDEK2 CHAR(1), D_YEDEK1 DATETIME, D_YEDEK2 DATETIME, F_YEDEK1 DECIMAL(28, 8), F_YEDEK2 DECIMAL(28, 8), " +
+            "I_YEDEK1 INT, I_YEDEK2 INT, S_YEDEK1 VARCHAR(MAX), S_YEDEK2 VARCHAR(100), KULLANIM_YERI TINYINT DEFAULT 0 NOT NULL, " +
+            "CONSTRAINT TBLEIMZAREG_UKEY UNIQUE (COMPUTERNAME, SIRKET, ISLETME_KODU, KULLANIM_YERI))";
+
+        public static string CreateEImzaRegOra = "CREATE TABLE {0}TBLEIMZAREG (COMPUTERNAME VARCHAR(50) NOT NULL, SIRKET VARCHAR(50) NOT NULL, " +
+            "ISLETME_KODU SMALLINT NOT NULL, TEST BOOLEAN NOT NULL, SEAL_USAGE BOOLEAN NOT NULL, SEAL_LIBRARY VARCHAR(250), SEAL_PASSWORD VARCHAR(100), " +
+            "SLOTID INTEGER, CERTIFICATE_HANDLE INTEGER, PUBLICKEY_HANDLE INTEGER, PRIVATEKEY_HANDLE INTEGER, INTEGRATOR_USER VARCHAR(100), " +
+            "INTEGRATOR_OLDDATA VARCHAR(250), INTEGRATOR_PASSWORD VARCHAR(100), INTEGRATOR_VERSION VARCHAR(50), INTEGRATOR_BRANCH SMALLINT, " +
+            "C_YEDEK1 CHAR(1), C_YEDEK2 CHAR(1), D_YEDEK1 TIMESTAMP, D_YEDEK2 TIMESTAMP, F_YEDEK1 DECIMAL(28, 8), F_YEDEK2 DECIMAL(28, 8), " +
+            "I_YEDEK1 INTEGER, I_YEDEK2 INTEGER, S_YEDEK1 VARCHAR(4000), S_YEDEK2 VARCHAR(100), KULLANIM_YERI SMALLINT DEFAULT 0 NOT NULL, " +
+            "CONSTRAINT TBLEIMZAREG_UKEY UNIQUE (COMPUTERNAME, SIRKET, ISLETME_KODU, KULLANIM_YERI))";
+
+        public static string CheckTblEImzaRegSql = "SELECT DATA_TYPE AS CTYPE FROM DORLEVEL.INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME='TBLEIMZAREG' AND COLUMN_NAME='SLOTID'";
+
+        public static string CheckTblEImzaRegOra = "SELECT DATA_TYPE || DATA_PRECISION AS CTYPE FROM ALL_TAB_COLUMNS WHERE OWNER='DORLEVEL' AND TABLE_NAME='TBLEIMZAREG' AND COLUMN_NAME='SLOTID'";
+
+        public static string CheckTblEImzaSubeliSql = "SELECT CHARACTER_MAXIMUM_LENGTH AS CLENGTH FROM DORLEVEL.INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME='TBLEIMZAREG' AND COLUMN_NAME='S_YEDEK1'";
+
+        public static string CheckTblEImzaSubeliOra = "SELECT DATA_LENGTH AS CLENGTH FROM ALL_TAB_COLUMNS WHERE OWNER='DORLEVEL' AND TABLE_NAME='TBLEIMZAREG' AND COLUMN_NAME='S_YEDEK1'";
+
+        public static string CheckAndAddTblEImzaRegSQL = "SELECT COLUMN_NAME, CHARACTER_MAXIMUM_LENGTH AS DATA_LENGTH FROM DORLEVEL.INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME='TBLEIMZAREG'";
+
+        public static string CheckAndAddTblEImzaRegOra = "SELECT COLUMN_NAME, DATA_LENGTH FROM ALL_TAB_COLUMNS WHERE OWNER='DORLEVEL' AND TABLE_NAME='TBLEIMZAREG'";
+    }
+}
