@@ -105,6 +105,37 @@ namespace IxsaVo.Rest.Core.Base
             return Request.CreateResponse(HttpStatusCode.OK, new TResult<object>(ErrorHelper.ErrorCode.RecordAddedToTransaction));
         }
 
+        /// <summary>
+        /// The model's description, or an Unidentified_Error result when it fails.
+        /// </summary>
+        protected HttpResponseMessage ReturnDefinition(Type model)
+        {
+            try
+            {
+                return Request.CreateResponse(HttpStatusCode.OK, ModelCommon.GetRestObjectDescription(model));
+            }
+            catch (Exception exc)
+            {
+                return Request.CreateResponse(HttpStatusCode.OK, new TResult<string>(ErrorHelper.ErrorCode.Unidentified_Error, exc));
+            }
+        }
+
+        /// <summary>
+        /// A service's swagger document as it is; 404 when there is none.
+        /// </summary>
+        protected HttpResponseMessage ReturnServiceDescription(Func<string> describe)
+        {
+            try
+            {
+                var description = describe();
+                return string.IsNullOrEmpty(description) ? ReturnError(HttpStatusCode.NotFound) : ReturnStringResponse(description);
+            }
+            catch (Exception exc)
+            {
+                return ReturnInternalServerError(exc);
+            }
+        }
+
         protected HttpResponseMessage ReturnError(HttpStatusCode statusCode)
         {
             return Request.CreateResponse(statusCode);

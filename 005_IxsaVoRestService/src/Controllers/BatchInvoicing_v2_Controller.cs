@@ -7,13 +7,11 @@ using Newtonsoft.Json.Linq;
 using Swashbuckle.Swagger.Annotations;
 using IxsaVo.Rest.Client.Model.IxsaVo;
 using IxsaVo.Rest.Core.Base;
-using IxsaVo.Rest.Core.Helper;
 using IxsaVo.Rest.Core.Models;
 using IxsaVo.Rest.Core.Models.DTO;
 using IxsaVo.Rest.Dorlevel;
 using IxsaVo.Rest.Service.Helper;
 using IxsaVo.Rest.Service.Helper.Extensions;
-using IxsaVo.Rest.Utils;
 
 namespace IxsaVo.Rest.Service.Controllers
 {
@@ -63,14 +61,7 @@ namespace IxsaVo.Rest.Service.Controllers
         [SwaggerResponse(HttpStatusCode.NotFound)]
         public HttpResponseMessage Describe()
         {
-            try
-            {
-                return Request.CreateResponse(HttpStatusCode.OK, ModelCommon.GetRestObjectDescription(typeof(BatchInvoicing)));
-            }
-            catch (Exception exc)
-            {
-                return Request.CreateResponse(HttpStatusCode.OK, new TResult<string>(ErrorHelper.ErrorCode.Unidentified_Error, exc));
-            }
+            return ReturnDefinition(typeof(BatchInvoicing));
         }
 
         /// <summary>
@@ -86,15 +77,7 @@ namespace IxsaVo.Rest.Service.Controllers
         [SwaggerResponse(HttpStatusCode.NotFound)]
         public HttpResponseMessage GetServiceSwagger()
         {
-            try
-            {
-                string res = SwaggerHelper.Self.GetServiceDescription("BatchInvoicing", "v2", GetUnAuthTaskParam);
-                return UtiliyExtentions.isAssigned(res) ? ReturnStringResponse(res) : ReturnError(HttpStatusCode.NotFound);
-            }
-            catch (Exception exc)
-            {
-                return ReturnInternalServerError(exc);
-            }
+            return ReturnServiceDescription(() => SwaggerHelper.Self.GetServiceDescription("BatchInvoicing", "v2", GetUnAuthTaskParam));
         }
     }
 }

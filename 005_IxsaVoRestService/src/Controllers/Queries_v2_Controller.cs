@@ -9,13 +9,11 @@ using System.Collections.Generic;
 using IxsaVo.Rest.Client.Model.Custom;
 using IxsaVo.Rest.Client.Model.IxsaVo;
 using IxsaVo.Rest.Core.Base;
-using IxsaVo.Rest.Core.Helper;
 using IxsaVo.Rest.Core.Models;
 using IxsaVo.Rest.Core.Models.DTO;
 using IxsaVo.Rest.Dorlevel;
 using IxsaVo.Rest.Service.Helper;
 using IxsaVo.Rest.Service.Helper.Extensions;
-using IxsaVo.Rest.Utils;
 
 namespace IxsaVo.Rest.Service.Controllers
 {
@@ -139,14 +137,7 @@ namespace IxsaVo.Rest.Service.Controllers
         [SwaggerResponse(HttpStatusCode.NotFound)]
         public HttpResponseMessage Describe()
         {
-            try
-            {
-                return Request.CreateResponse(HttpStatusCode.OK, ModelCommon.GetRestObjectDescription(typeof(QueryParam)));
-            }
-            catch (Exception exc)
-            {
-                return Request.CreateResponse(HttpStatusCode.OK, new TResult<string>(ErrorHelper.ErrorCode.Unidentified_Error, exc));
-            }
+            return ReturnDefinition(typeof(QueryParam));
         }
 
         /// <summary>
@@ -162,15 +153,7 @@ namespace IxsaVo.Rest.Service.Controllers
         [SwaggerResponse(HttpStatusCode.NotFound)]
         public HttpResponseMessage GetServiceSwagger()
         {
-            try
-            {
-                string res = SwaggerHelper.Self.GetServiceDescription("Queries", "v2", GetUnAuthTaskParam);
-                return UtiliyExtentions.isAssigned(res) ? ReturnStringResponse(res) : ReturnError(HttpStatusCode.NotFound);
-            }
-            catch (Exception exc)
-            {
-                return ReturnInternalServerError(exc);
-            }
+            return ReturnServiceDescription(() => SwaggerHelper.Self.GetServiceDescription("Queries", "v2", GetUnAuthTaskParam));
         }
     }
 }
