@@ -62,7 +62,7 @@ namespace IxsaVo.Rest.Core.Base
         /// The cached login of the token's "jlogin" claim. A login the service does not hold live
         /// (after a restart) logs in to the ERP again with the claim's credentials.
         /// </summary>
-        protected JLogin GetLogin()
+        private JLogin GetLogin()
         {
             var claim = (User?.Identity as ClaimsIdentity)?.FindFirst("jlogin") ?? throw new UnauthorizedAccessException("No login in the request's token.");
             var fromToken = new JLogin();

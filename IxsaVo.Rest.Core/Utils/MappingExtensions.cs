@@ -115,7 +115,7 @@ namespace IxsaVo.Rest.Utils
             return string.Equals(a, b, StringComparison.OrdinalIgnoreCase);
         }
 
-        public static object ConvertTo(object value, Type type)
+        private static object ConvertTo(object value, Type type)
         {
             var target = Nullable.GetUnderlyingType(type) ?? type;
             if (value == null || value is DBNull)
