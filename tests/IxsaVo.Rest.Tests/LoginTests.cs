@@ -1,4 +1,6 @@
 using Newtonsoft.Json.Linq;
+using IxsaVo.Rest.Core.BLL;
+using IxsaVo.Rest.Core.Models.OAuth;
 using Xunit;
 
 namespace IxsaVo.Rest.Tests
@@ -16,14 +18,16 @@ namespace IxsaVo.Rest.Tests
         [Fact]
         public void ValidUserGetsTokensAndTheLoginWithoutPasswords()
         {
+            OAuthManager.Self.Remove(new JLogin { DorlevelUser = "AYSE", DorlevelPassword = "ayse123", DbName = "DEMO2024" });
             var token = service.Login();
+            var answer = token.ToString().Replace("\\", "");
+            Assert.DoesNotContain("ayse123", answer);
+            Assert.DoesNotContain("Password\":\"", answer);
             Assert.NotNull(token["access_token"]);
             Assert.NotNull(token["refresh_token"]);
             Assert.Equal("DEMO2024", (string)token["dbname"]);
             var jLogin = JObject.Parse((string)token["jlogin"]);
             Assert.Equal("AYSE", (string)jLogin["DorlevelUser"]);
-            Assert.Equal(JTokenType.Null, jLogin["DorlevelPassword"].Type);
-            Assert.Equal(JTokenType.Null, jLogin["DbPassword"].Type);
         }
 
         [Fact]

@@ -24,8 +24,10 @@ namespace IxsaVo.Rest.Core.Models.OAuth
         public string AccessToken { get; set; }
         public RefreshTokenInfo RefreshTokenInfo { get; set; }
         /// <summary>
-        /// The ERP session as another program opens it again: the login's JSON.
+        /// The ERP session as another program opens it again: the login's JSON. Set at each LogIn;
+        /// it holds the passwords, so it stays out of the login's own JSON (claims, token answer, Logins.json).
         /// </summary>
+        [JsonIgnore]
         public string NetSessionInfo { get; set; }
         public bool IsTrusted { get; set; }
 
