@@ -29,6 +29,10 @@ namespace IxsaVo50
 
     public enum TFaturaTip { }
 
+    public enum TFaturaTipi { }
+
+    public enum TFaturaKirilim { }
+
     public enum TGirisCikis
     {
         gcGiris = 0,

@@ -85,7 +85,8 @@ namespace IxsaVo50
         {
             return Run(db =>
             {
-                foreach (var column in new[] { "STSABIT.STOK_KODU", "STSABITEK.STOK_KODU", "STOKHAR.STOK_KODU", "STOKPH.STOK_KODU", "RECETE.MAMUL_KODU", "RECETE.HAM_KODU", "MUSTAHSILKALEM.STRA_KOD" })
+                foreach (var column in new[] { "STSABIT.STOK_KODU", "STSABITEK.STOK_KODU", "STOKHAR.STOK_KODU", "STOKPH.STOK_KODU", "RECETE.MAMUL_KODU", "RECETE.HAM_KODU", "MUSTAHSILKALEM.STRA_KOD",
+                    "ISEMRI.STOK_KODU", "USK.URETSON_MAMUL", "USKKALEM.STOKKODU", "STSABITEK.RECETEREF" })
                 {
                     var parts = column.Split('.');
                     if (db.Execute($"UPDATE {parts[0]} SET {parts[1]}=@p1 WHERE {parts[1]}=@p0", EskiKod, YeniKod) == 0 && parts[0] == "STSABIT")

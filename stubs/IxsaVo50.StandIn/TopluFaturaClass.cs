@@ -32,6 +32,25 @@ namespace IxsaVo50
         public bool IrsaliyelerBirlessin { get; set; }
         public string Aciklama { get; set; }
         public NetStrList Faturalasanlar => faturalasanlar;
+        public TFaturaTip FaturaTip => faturaTip;
+        public DateTime EntegreTarihi { get; set; }
+        public string FaturaNumarasi { get; set; }
+        public string PlasiyerKodu { get; set; }
+        public TFaturaTipi AltIrsaliyeTipi { get; set; }
+        public TFaturaTipi UstIrsaliyeTipi { get; set; }
+        public string AltKosulkodu { get; set; }
+        public string UstKosulKodu { get; set; }
+        public TFaturaKirilim FaturalastirmaKirilim { get; set; }
+        public string OzelKod1 { get; set; }
+        public string OzelKod2 { get; set; }
+        public bool MallarBirlessin { get; set; }
+        public string KapaliIrsaliyeIcinKasa { get; set; }
+        public bool BasimYapilsin { get; set; }
+        public bool DovizFiyatlariGuncellensin { get; set; }
+        public bool TesCariFarkliIrsBirlessin { get; set; }
+        public bool KosKodFarkliIrsBirlessin { get; set; }
+        public string KamyonPlakaNo { get; set; }
+        public string SqlKisit { get; set; }
 
         public void IrsaliyeleriFaturalastir()
         {
@@ -44,11 +63,14 @@ namespace IxsaVo50
                     .Where(n => Between((string)n["CARI_KODU"], AltCariKodu, UstCariKodu) && Between((string)n["IRSALIYE_NO"], AltIrsaliyeNumarasi, UstIrsaliyeNumarasi))
                     .Where(n => (DateTime)n["TARIH"] >= AltIrsaliyeTarihi && (UstIrsaliyeTarihi == DateTime.MinValue || (DateTime)n["TARIH"] <= UstIrsaliyeTarihi))
                     .GroupBy(n => IrsaliyelerBirlessin ? (string)n["CARI_KODU"] : (string)n["IRSALIYE_NO"]);
-                var last = Convert.ToString(db.Scalar("SELECT MAX(FATURA_NO) FROM FATURA WHERE FATURA_NO ~ '^F[0-9]{14}$'"));
-                var number = string.IsNullOrEmpty(last) ? 0 : long.Parse(last.Substring(1));
+                // The first invoice takes FaturaNumarasi when it is given, else the one after the last "F" number.
+                var last = string.IsNullOrEmpty(FaturaNumarasi) ? Convert.ToString(db.Scalar("SELECT MAX(FATURA_NO) FROM FATURA WHERE FATURA_NO ~ '^F[0-9]{14}$'")) : FaturaNumarasi;
+                var prefix = string.IsNullOrEmpty(last) ? "F" : last.TrimEnd("0123456789".ToCharArray());
+                var width = string.IsNullOrEmpty(last) ? 14 : last.Length - prefix.Length;
+                var number = string.IsNullOrEmpty(last) ? 0 : long.Parse(last.Substring(prefix.Length)) - (string.IsNullOrEmpty(FaturaNumarasi) ? 0 : 1);
                 foreach (var invoice in notes)
                 {
-                    var faturaNo = "F" + (++number).ToString("D14");
+                    var faturaNo = prefix + (++number).ToString("D" + width);
                     db.Execute("INSERT INTO FATURA (FATURA_NO, FATURATIP, CARI_KODU, TARIH, TUTAR, ACIKLAMA) VALUES (@p0, @p1, @p2, @p3, @p4, @p5)",
                         faturaNo, (int)faturaTip, invoice.First()["CARI_KODU"], FaturaTarihi == DateTime.MinValue ? DateTime.Today : FaturaTarihi, invoice.Sum(n => (decimal)n["TUTAR"]), Aciklama);
                     foreach (var note in invoice)

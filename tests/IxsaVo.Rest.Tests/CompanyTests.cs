@@ -132,8 +132,10 @@ namespace IxsaVo.Rest.Tests
         {
             Sql($"INSERT INTO STSABIT (STOK_KODU) VALUES ('{code}')");
             Sql($"INSERT INTO STOKHAR (STOK_KODU, DEPO_KODU, GCKOD, MIKTAR) VALUES ('{code}', 1, 'G', 4), ('{code}', 1, 'C', 1)");
+            Sql($"INSERT INTO ISEMRI (ISEMRINO, STOK_KODU, MIKTAR) VALUES ('{code}', '{code}', 4)");
             Assert.True((bool)Operation("StockCodeChange", new { EskiStokKodu = code, YeniStokKodu = code + "N" })["Data"]);
             Assert.Equal(2, Sql($"SELECT INCKEYNO FROM STOKHAR WHERE STOK_KODU = '{code}N'").Count());
+            Assert.Equal(code + "N", (string)Sql($"SELECT STOK_KODU FROM ISEMRI WHERE ISEMRINO = '{code}'")[0]["stok_kodu"]);
             Assert.False((bool)Operation("StockCodeChange", new { EskiStokKodu = code, YeniStokKodu = code + "M" })["Data"]);
         }
 

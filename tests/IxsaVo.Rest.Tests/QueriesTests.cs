@@ -74,8 +74,11 @@ namespace IxsaVo.Rest.Tests
             var customer = "C" + Guid.NewGuid().ToString("N").Substring(0, 10);
             Post("api/v2/Queries", new { TSql = $"INSERT INTO IRSALIYE (IRSALIYE_NO, CARI_KODU, TARIH, TUTAR) VALUES ('{customer}1', '{customer}', '2024-05-01', 10), ('{customer}2', '{customer}', '2024-05-02', 20)" });
 
-            var invoices = Post("api/v2/BatchInvoicing", new { FaturaTip = 1, AltCariKodu = customer, UstCariKodu = customer })["Data"]["Faturalasanlar"]["Items"];
-            Assert.Equal(2, invoices.Count());
+            var number = new Random().Next(1, 99999998);
+            var answer = Post("api/v2/BatchInvoicing", new { FaturaTip = 2, FaturaNumarasi = "B" + number.ToString("D14"), AltCariKodu = customer, UstCariKodu = customer })["Data"];
+            var invoices = answer["Faturalasanlar"]["Items"];
+            Assert.Equal(new[] { "B" + number.ToString("D14"), "B" + (number + 1).ToString("D14") }, invoices.Select(i => (string)i));
+            Assert.Equal(2, (int)answer["FaturaTip"]);
             var saved = Get("api/v2/Queries?tsql=" + Q($"SELECT FATURA_NO, TUTAR FROM FATURA WHERE CARI_KODU = '{customer}' ORDER BY FATURA_NO"))["Data"];
             Assert.Equal(invoices.Select(i => (string)i), saved.Select(r => (string)r["fatura_no"]));
             Assert.Equal(20, (double)saved[1]["tutar"]);
