@@ -1,5 +1,6 @@
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
+using IxsaVo.Rest.Client.Model.Enums;
 using IxsaVo.Rest.Client.Model.IxsaVo;
 
 namespace IxsaVo.Rest.Client.Model.IxsaVo

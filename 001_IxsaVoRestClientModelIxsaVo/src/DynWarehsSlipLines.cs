@@ -1,6 +1,7 @@
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using IxsaVo.Rest.Client.Model;
+using IxsaVo.Rest.Client.Model.Enums;
 using System.Collections.Generic;
 using System.Web;
 

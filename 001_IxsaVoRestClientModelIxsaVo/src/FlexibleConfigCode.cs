@@ -1,4 +1,5 @@
 using Newtonsoft.Json;
+using IxsaVo.Rest.Client.Model.Enums;
 
 namespace IxsaVo.Rest.Client.Model.IxsaVo
 {

@@ -1,5 +1,6 @@
 using Newtonsoft.Json;
 using System;
+using IxsaVo.Rest.Client.Model.Enums;
 
 namespace IxsaVo.Rest.Client.Model.IxsaVo
 {

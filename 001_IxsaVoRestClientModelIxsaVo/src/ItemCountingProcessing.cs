@@ -1,4 +1,5 @@
 using System;
+using IxsaVo.Rest.Client.Model.Enums;
 using Newtonsoft.Json;
 
 namespace IxsaVo.Rest.Client.Model.IxsaVo

@@ -1,5 +1,6 @@
 using System;
 using Newtonsoft.Json;
+using IxsaVo.Rest.Client.Model.Enums;
 
 namespace IxsaVo.Rest.Client.Model.IxsaVo
 {

@@ -1,4 +1,5 @@
 using Newtonsoft.Json;
+using IxsaVo.Rest.Client.Model.Enums;
 using System;
 using System.Web;
 using System.Net.Http;

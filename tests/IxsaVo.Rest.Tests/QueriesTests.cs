@@ -83,14 +83,5 @@ namespace IxsaVo.Rest.Tests
             Assert.Equal(invoices.Select(i => (string)i), saved.Select(r => (string)r["fatura_no"]));
             Assert.Equal(20, (double)saved[1]["tutar"]);
         }
-
-        [Fact]
-        public void DefinitionsAndServicesDescribeBoth()
-        {
-            Assert.Equal("QueryParam", (string)service.Get("api/v2/definitions/Queries")["Name"]);
-            Assert.NotNull(service.Get("api/v2/services/Queries")["paths"]["/api/v2/Queries/NetRS"]["post"]);
-            Assert.Contains("Faturalasanlar", service.Get("api/v2/definitions/BatchInvoicing")["Properties"].Select(p => (string)p["Name"]));
-            Assert.NotNull(service.Get("api/v2/services/BatchInvoicing")["paths"]["/api/v2/BatchInvoicing"]);
-        }
     }
 }

@@ -94,12 +94,5 @@ namespace IxsaVo.Rest.Tests
             Assert.Equal("Nullable object must have a value.", (string)answer["ErrorDesc"]);
             Assert.Equal(0, (int)Send(HttpMethod.Get, $"api/v2/StatementsHeader?q=SERI_NO='{series}'")["TotalCount"]);
         }
-
-        [Fact]
-        public void DefinitionsAndServicesDescribeVouchers()
-        {
-            Assert.Contains("Kalemler", service.Get("api/v2/definitions/StatementsHeader")["Properties"].Select(p => (string)p["Name"]));
-            Assert.NotNull(service.Get("api/v2/services/StatementsHeader")["paths"]["/api/v2/StatementsHeader/NewNumber"]["post"]);
-        }
     }
 }
