@@ -64,13 +64,17 @@ namespace IxsaVo50
                     .Where(n => (DateTime)n["TARIH"] >= AltIrsaliyeTarihi && (UstIrsaliyeTarihi == DateTime.MinValue || (DateTime)n["TARIH"] <= UstIrsaliyeTarihi))
                     .GroupBy(n => IrsaliyelerBirlessin ? (string)n["CARI_KODU"] : (string)n["IRSALIYE_NO"]);
                 // The first invoice takes FaturaNumarasi when it is given, else the one after the last "F" number.
-                var last = string.IsNullOrEmpty(FaturaNumarasi) ? Convert.ToString(db.Scalar("SELECT MAX(FATURA_NO) FROM FATURA WHERE FATURA_NO ~ '^F[0-9]{14}$'")) : FaturaNumarasi;
-                var prefix = string.IsNullOrEmpty(last) ? "F" : last.TrimEnd("0123456789".ToCharArray());
-                var width = string.IsNullOrEmpty(last) ? 14 : last.Length - prefix.Length;
-                var number = string.IsNullOrEmpty(last) ? 0 : long.Parse(last.Substring(prefix.Length)) - (string.IsNullOrEmpty(FaturaNumarasi) ? 0 : 1);
+                var first = FaturaNumarasi;
+                if (string.IsNullOrEmpty(first))
+                {
+                    var last = Convert.ToString(db.Scalar("SELECT MAX(FATURA_NO) FROM FATURA WHERE FATURA_NO ~ '^F[0-9]{14}$'"));
+                    first = "F" + ((string.IsNullOrEmpty(last) ? 0 : long.Parse(last.Substring(1))) + 1).ToString("D14");
+                }
+                var prefix = first.TrimEnd("0123456789".ToCharArray());
+                var number = long.Parse(first.Substring(prefix.Length)) - 1;
                 foreach (var invoice in notes)
                 {
-                    var faturaNo = prefix + (++number).ToString("D" + width);
+                    var faturaNo = prefix + (++number).ToString("D" + (first.Length - prefix.Length));
                     db.Execute("INSERT INTO FATURA (FATURA_NO, FATURATIP, CARI_KODU, TARIH, TUTAR, ACIKLAMA) VALUES (@p0, @p1, @p2, @p3, @p4, @p5)",
                         faturaNo, (int)faturaTip, invoice.First()["CARI_KODU"], FaturaTarihi == DateTime.MinValue ? DateTime.Today : FaturaTarihi, invoice.Sum(n => (decimal)n["TUTAR"]), Aciklama);
                     foreach (var note in invoice)
