@@ -50,6 +50,10 @@ namespace IxsaVo.Rest.Tests
 
             var again = service.Token("grant_type", "refresh_token", "refresh_token", (string)first["refresh_token"]);
             Assert.Equal("invalid_clientId", (string)again["error"]);
+
+            OAuthManager.Self.Remove(new JLogin { DorlevelUser = "AYSE", DorlevelPassword = "ayse123", DbName = "DEMO2024", BranchCode = 1 });
+            var afterRemoval = service.Token("grant_type", "refresh_token", "refresh_token", (string)refreshed["refresh_token"]);
+            Assert.Equal("invalid_clientId", (string)afterRemoval["error"]);
         }
     }
 }

@@ -71,8 +71,10 @@ namespace IxsaVo.Rest.Tests
         [Fact]
         public void SwaggerDocumentListsTheRoutes()
         {
-            var paths = service.Get("swagger/docs/v2")["paths"];
-            Assert.NotNull(paths["/api/v2/public/Ping"]["get"]);
+            var document = service.Get("swagger/docs/v2");
+            Assert.Equal("IxsaVo Rest Service v2", (string)document["info"]["title"]);
+            Assert.Equal("Public", (string)document["paths"]["/api/v2/public/Ping"]["get"]["x-category"][2]);
+            Assert.Equal(HttpStatusCode.NotFound, service.Client.GetAsync("swagger/docs/v1").Result.StatusCode);
         }
     }
 }

@@ -17,7 +17,8 @@ namespace IxsaVo.Rest.Service.Config
 
             var oAuthServerOptions = new OAuthAuthorizationServerOptions()
             {
-                AllowInsecureHttp = true,
+                // Tokens go over plain HTTP only when the service listens on this machine alone.
+                AllowInsecureHttp = Uri.TryCreate(ServiceParamManager.Self.Param.Url, UriKind.Absolute, out var url) && url.IsLoopback,
                 TokenEndpointPath = new PathString("/api/v2/token"),
                 AccessTokenExpireTimeSpan = TimeSpan.FromMinutes(Constant.AccessTokenTimeOutMinutes),
                 Provider = new CustomizedAuthorizationServerProvider(),

@@ -18,7 +18,7 @@ namespace IxsaVo.Rest.Service.Config
         {
 			var thisAssembly = typeof(SwaggerConfig).Assembly;
 
-            SwaggerDocsConfig = new SwaggerDocsConfig();
+            configuration.EnableSwagger(c => SwaggerDocsConfig = c);
 
             foreach (var swVersion in SwaggerVersions)
                 SwaggerDocsConfig.SingleApiVersion(swVersion, "IxsaVo Rest Service " + swVersion);
@@ -36,8 +36,6 @@ namespace IxsaVo.Rest.Service.Config
 
             //filtre acıklamaları
             SwaggerDocsConfig.OperationFilter<ApplyParametersExtension>();
-
-            configuration.EnableSwagger(c => c = SwaggerDocsConfig);
         }
 
         public static bool ResolveVersionSupportByRouteConstraint(ApiDescription apiDesc, string targetApiVersion)

@@ -102,6 +102,7 @@ namespace IxsaVo.Rest.Service.Controllers
                                 othuList.Add(branch);
                             }
                         }
+                        DisposeComObject(sirketInfo); sirketInfo = null;
                     }
                 }
                 return this.Request.CreateResponse(HttpStatusCode.OK, new TSelectData<BranchsInfo>() { IsSuccessful = true, Data = othuList });
@@ -142,7 +143,9 @@ namespace IxsaVo.Rest.Service.Controllers
                 {
                     sirketInfo = sirketList.SirketInfo[i];
                     comNameS.Add(sirketInfo.SirketAdi);
+                    DisposeComObject(sirketInfo); sirketInfo = null;
                 }
+                DisposeComObject(sirketList); sirketList = null;
 
                 foreach (var item in comNameS)
                 {
@@ -166,8 +169,10 @@ namespace IxsaVo.Rest.Service.Controllers
                             }
 
                             othuList.Add(comx);
+                            DisposeComObject(sirketInfo); sirketInfo = null;
                         }
                     }
+                    DisposeComObject(sirketList); sirketList = null;
                 }
 
                 return this.Request.CreateResponse(HttpStatusCode.OK, new TSelectData<CompaniesInfo>() { IsSuccessful = true, Data = othuList });
@@ -268,24 +273,29 @@ namespace IxsaVo.Rest.Service.Controllers
         [SwaggerResponse(System.Net.HttpStatusCode.NotFound)]
         public HttpResponseMessage CompanyList()
         {
+            Kernel kernel = null;
+            SirketList sirketList = null;
             try
             {
-                Kernel kernel = new KernelClass();
-                SirketList sirketList = kernel.SirketListesi;
+                kernel = new KernelClass();
+                sirketList = kernel.SirketListesi;
                 List<string> strs = new List<string>();
                 for (int i = 0; i < sirketList.SirketSayisi; i++)
                 {
                     SirketInfo sirketInfo = sirketList.SirketInfo[i];
                     strs.Add(String.Format("Sirket Adi : {0}, Sirket Yili : {1}", sirketInfo.SirketAdi, sirketInfo.SirketYili));
-
+                    DisposeComObject(sirketInfo);
                 }
-                DisposeComObject(kernel);
-                kernel = null;
                 return this.Request.CreateResponse(HttpStatusCode.OK, strs);
             }
             catch (Exception exp)
             {
                 return base.ReturnInternalServerError(exp);
+            }
+            finally
+            {
+                DisposeComObject(sirketList);
+                DisposeComObject(kernel);
             }
         }
 

@@ -148,7 +148,7 @@ namespace IxsaVo.Rest.Service.Providers
             jlogin.DeSerialize(jloginJson);
 
             //check if refresh token is issued by the clientId
-            if (OAuthManager.Self.CachedData(jlogin).RefreshTokenInfo.Id != CF.GetHash(form["refresh_token"].ToString()))
+            if (OAuthManager.Self.CachedData(jlogin)?.RefreshTokenInfo?.Id != CF.GetHash(form["refresh_token"].ToString()))
             {
                 LogMe.Add($"Refresh Token Request => Invalid RefreshToken. RefreshToken : {CF.GetHash(form["refresh_token"].ToString())} , UserName : {originalUserName} , BranchCode : {originalBranchCode} , DBName : {originalDbName}", LogType.Error);
                 context.SetError("invalid_clientId", "Refresh token is issued to a different clientId.");
