@@ -75,6 +75,8 @@ namespace IxsaVo.Rest.Tests
             Assert.Equal("A", row.SIRKET);
             Assert.Null(row.GetPropertyValue("S_YEDEK2"));
             Assert.Equal("Field not found:NOPE", Assert.Throws<Exception>(() => row.SetPropertyValue("NOPE", 1)).Message);
+            Assert.Null(new TBLEFATKALEMTAX().TAXEXEMPTIONREASONCODE);
+            Assert.Null(new TBLEFATMASTAX().TAXEXEMPTIONREASONCODE);
         }
 
         [Fact]
@@ -144,6 +146,11 @@ namespace IxsaVo.Rest.Tests
             Assert.Equal("kabul", Scalar($"SELECT ACIKLAMA FROM DORLEVEL.TBLEFATZARF WHERE INCKEYNO = {envelope} AND DURUM = 1"));
             ServiceRepository.UpdateZarfDurum(envelope, 2, "red", DateTime.MinValue);
             Assert.Equal(DBNull.Value, Scalar($"SELECT GUNCELLEMETARIHI FROM DORLEVEL.TBLEFATZARF WHERE INCKEYNO = {envelope}"));
+
+            const string errorLogs = "SELECT COUNT(*) FROM DORLEVEL.TBLEFATLOG WHERE INFOLOG LIKE 'Error on UpdateZarfDurum%'";
+            var logged = Convert.ToInt64(Scalar(errorLogs));
+            ServiceRepository.UpdateZarfDurum(envelope, 1, new string('x', 501), DateTime.Now);
+            Assert.Equal(logged + 1, Convert.ToInt64(Scalar(errorLogs)));
         }
 
         [Fact]
@@ -254,10 +261,14 @@ namespace IxsaVo.Rest.Tests
             var definition = Definition("S" + key, UsageType.Efatura, user);
             definition.S_YEDEK1 = "{\"DetailSettings\":[{\"User\":\"" + user + "\",\"Password\":\"old\",\"SendBranch\":2,\"DownloadBranch\":20}]}";
             repository.Save(definition);
+            var longerName = Definition("T" + key, UsageType.Efatura);
+            longerName.S_YEDEK1 = definition.S_YEDEK1.Replace(user, user + "2");
+            repository.Save(longerName);
 
             repository.UpdateAllPasswords(user, "new");
             Assert.Equal("new", repository.Get("PC-" + key, "S" + key, 1, -1, UsageType.Efatura).INTEGRATOR_PASSWORD);
             Assert.Equal("new", repository.Get("PC-" + key, "S" + key, 1, 2, UsageType.Efatura).INTEGRATOR_PASSWORD);
+            Assert.Equal("old", repository.Get("PC-" + key, "T" + key, 1, 2, UsageType.Efatura).INTEGRATOR_PASSWORD);
         }
     }
 }

@@ -159,10 +159,6 @@ namespace Dorlevel.EFatura.DataObjects.Entity
             }
         }
         
-        /// <summary>
-        /// Declared int? but the getter never returns null. A stored null reads back as 0, so
-        /// assigning null and reading it back yields 0.
-        /// </summary>
         [ComVisible(false)]
 		[TableType]
         public int? TAXEXEMPTIONREASONCODE
@@ -170,8 +166,7 @@ namespace Dorlevel.EFatura.DataObjects.Entity
             get
             {
                 var value = GetPropertyValue();
-                // The (int) unbox turns null into 0 before the implicit widening to int?.
-                return (int)(value == null ? 0 : value);
+                return value != null ? (int?)value : null;
             }
             set
             {

@@ -139,9 +139,6 @@ namespace Dorlevel.EFatura.DataObjects.Entity
             }
         }
         
-        /// <summary>
-        /// Declared int? but never returns null. A stored null reads back as 0.
-        /// </summary>
         [ComVisible(false)]
 		[TableType]
         public int? TAXEXEMPTIONREASONCODE
@@ -149,8 +146,7 @@ namespace Dorlevel.EFatura.DataObjects.Entity
             get
             {
                 var value = GetPropertyValue();
-                // Null becomes 0 before the cast, so callers testing HasValue always see true.
-                return (int)(value == null ? 0 : value);
+                return value != null ? (int?)value : null;
             }
             set
             {

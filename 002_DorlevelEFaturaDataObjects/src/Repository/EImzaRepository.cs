@@ -696,7 +696,7 @@ namespace Dorlevel.EFatura.DataObjects.Repository
                     DbDataReader dataReader = command.ExecuteReader(CommandBehavior.CloseConnection);
                     while (dataReader.Read())
                     {
-                        if (dataReader["COLUMN_NAME"].ToString() == "S_YEDEK1" && dataReader["DATA_LENGTH"].ToString() == "50")
+                        if (dataReader["COLUMN_NAME"].ToString() == "S_YEDEK1" && dataReader["DATA_LENGTH"].ToString() != "50")
                         {
                             SYEDEK1 = false;
                         }
@@ -1074,10 +1074,8 @@ namespace Dorlevel.EFatura.DataObjects.Repository
                     detailBranches = JsonConvert.DeserializeObject<DetailBranches>(item.S_YEDEK1);
                     for (int i = 0; i < detailBranches.DetailSettings.Count; i++)
                     {
-                        // This is a prefix match with the current culture. Every detail user that
-                        // begins with the given name gets the new password, so "abc" also updates
-                        // "abc2".
-                        if (detailBranches.DetailSettings[i].User.StartsWith(integratorUser))
+                        // Only the detail user of exactly that name gets the new password.
+                        if (detailBranches.DetailSettings[i].User == integratorUser)
                         {
                             detailBranches.DetailSettings[i].Password = newPassword;
                         }

@@ -67,35 +67,33 @@ namespace Dorlevel.EFatura.DataObjects.Repository
 			string version = string.Empty;
 			try
 			{
-				using (cnn = CreateConnection())
+				cnn = CreateConnection();
+				cnn.Open();
+
+				DbCommand cmd = cnn.CreateCommand();
+				cmd.CommandText = SqlStrings.GetCollation;
+
+				DbParameter _databasename = cmd.CreateParameter();
+				_databasename.ParameterName = "DATABASENAME";
+				_databasename.DbType = DbType.String;
+				_databasename.Value = databasename;
+
+				cmd.Parameters.Add(_databasename);
+
+				FixCommand(cmd);
+
+				DbDataReader rdr = cmd.ExecuteReader(CommandBehavior.CloseConnection);
+				// If the query returns several rows, the values from the last row read are the
+				// ones kept.
+				while (rdr.Read())
 				{
-					cnn.Open();
-
-					DbCommand cmd = cnn.CreateCommand();
-					cmd.CommandText = SqlStrings.GetCollation;
-
-					DbParameter _databasename = cmd.CreateParameter();
-					_databasename.ParameterName = "DATABASENAME";
-					_databasename.DbType = DbType.String;
-					_databasename.Value = databasename;
-
-					cmd.Parameters.Add(_databasename);
-
-					FixCommand(cmd);
-
-					DbDataReader rdr = cmd.ExecuteReader(CommandBehavior.CloseConnection);
-					// If the query returns several rows, the values from the last row read are the
-					// ones kept.
-					while (rdr.Read())
-					{
-						collationName = rdr["collation_name"] != DBNull.Value ? rdr["collation_name"].ToString().ConvertToTurkish() : string.Empty;
-						version = rdr["Version"] != DBNull.Value ? rdr["Version"].ToString().ConvertToTurkish() : string.Empty;
-					}
-					rdr.Close();
-					// Set only when the query completes, so a failed lookup runs again on the next
-					// Configure call.
-					_isCoallationSet = true;
+					collationName = rdr["collation_name"] != DBNull.Value ? rdr["collation_name"].ToString().ConvertToTurkish() : string.Empty;
+					version = rdr["Version"] != DBNull.Value ? rdr["Version"].ToString().ConvertToTurkish() : string.Empty;
 				}
+				rdr.Close();
+				// Set only when the query completes, so a failed lookup runs again on the next
+				// Configure call.
+				_isCoallationSet = true;
 			}
 			catch (Exception ex)
 			{
@@ -399,35 +397,33 @@ namespace Dorlevel.EFatura.DataObjects.Repository
 			List<TBLEFATZARF> result = new List<TBLEFATZARF>();
 			try
 			{
-				using (cnn = CreateConnection())
+				cnn = CreateConnection();
+				cnn.Open();
+
+				DbCommand cmd = cnn.CreateCommand();
+
+				cmd.CommandText = SqlStrings.GetToBeQueriedEnvelopes;
+
+				DbParameter param = cmd.CreateParameter();
+				param.ParameterName = "QDATE";
+				param.DbType = DbType.DateTime;
+				param.Value = DateTime.Now.AddDays(-9);
+
+				cmd.Parameters.Add(param);
+
+				FixCommand(cmd);
+
+				DbDataReader rdr = cmd.ExecuteReader(CommandBehavior.CloseConnection);
+				while (rdr.Read())
 				{
-					cnn.Open();
-
-					DbCommand cmd = cnn.CreateCommand();
-
-					cmd.CommandText = SqlStrings.GetToBeQueriedEnvelopes;
-
-					DbParameter param = cmd.CreateParameter();
-					param.ParameterName = "QDATE";
-					param.DbType = DbType.DateTime;
-					param.Value = DateTime.Now.AddDays(-9);
-
-					cmd.Parameters.Add(param);
-
-					FixCommand(cmd);
-
-					DbDataReader rdr = cmd.ExecuteReader(CommandBehavior.CloseConnection);
-					while (rdr.Read())
+					TBLEFATZARF zarf = new TBLEFATZARF
 					{
-						TBLEFATZARF zarf = new TBLEFATZARF
-						{
-							INCKEYNO = Convert.ToInt32(rdr["INCKEYNO"]),
-							ZARFID = rdr["ZARFID"].ToString()
-						};
-						result.Add(zarf);
-					}
-					rdr.Close();
+						INCKEYNO = Convert.ToInt32(rdr["INCKEYNO"]),
+						ZARFID = rdr["ZARFID"].ToString()
+					};
+					result.Add(zarf);
 				}
+				rdr.Close();
 
 				return result;
 			}
@@ -457,46 +453,44 @@ namespace Dorlevel.EFatura.DataObjects.Repository
 			DbConnection cnn = null;
 			try
 			{
-				using (cnn = CreateConnection())
+				cnn = CreateConnection();
+				cnn.Open();
+
+				DbCommand cmd = cnn.CreateCommand();
+
+				cmd.CommandText = SqlStrings.UpdateZarfForInternalService;
+
+				DbParameter deparam = cmd.CreateParameter();
+				deparam.ParameterName = "INCKEYNO";
+				deparam.DbType = DbType.Int32;
+				deparam.Value = inckeyno;
+				cmd.Parameters.Add(deparam);
+
+				DbParameter param = cmd.CreateParameter();
+				param.ParameterName = "DURUM";
+				param.DbType = DbType.Int16;
+				param.Value = responseCode;
+				cmd.Parameters.Add(param);
+
+				DbParameter param2 = cmd.CreateParameter();
+				param2.ParameterName = "ACIKLAMA";
+				param2.DbType = DbType.String;
+				param2.Value = desc;
+				cmd.Parameters.Add(param2);
+
+				DbParameter param3 = cmd.CreateParameter();
+				param3.ParameterName = "GUNCELLEMETARIHI";
+				param3.DbType = DbType.DateTime;
+				if (date == DateTime.MinValue) param3.Value = DBNull.Value;
+				else
 				{
-					cnn.Open();
-
-					DbCommand cmd = cnn.CreateCommand();
-
-					cmd.CommandText = SqlStrings.UpdateZarfForInternalService;
-
-					DbParameter deparam = cmd.CreateParameter();
-					deparam.ParameterName = "INCKEYNO";
-					deparam.DbType = DbType.Int32;
-					deparam.Value = inckeyno;
-					cmd.Parameters.Add(deparam);
-
-					DbParameter param = cmd.CreateParameter();
-					param.ParameterName = "DURUM";
-					param.DbType = DbType.Int16;
-					param.Value = responseCode;
-					cmd.Parameters.Add(param);
-
-					DbParameter param2 = cmd.CreateParameter();
-					param2.ParameterName = "ACIKLAMA";
-					param2.DbType = DbType.String;
-					param2.Value = desc;
-					cmd.Parameters.Add(param2);
-
-					DbParameter param3 = cmd.CreateParameter();
-					param3.ParameterName = "GUNCELLEMETARIHI";
-					param3.DbType = DbType.DateTime;
-					if (date == DateTime.MinValue) param3.Value = DBNull.Value;
-					else
-					{
-						param3.Value = date;
-					}
-					cmd.Parameters.Add(param3);
-
-					FixCommand(cmd);
-
-					cmd.ExecuteNonQuery();
+					param3.Value = date;
 				}
+				cmd.Parameters.Add(param3);
+
+				FixCommand(cmd);
+
+				cmd.ExecuteNonQuery();
 			}
 			catch (Exception ex)
 			{
@@ -525,30 +519,28 @@ namespace Dorlevel.EFatura.DataObjects.Repository
 			DbConnection cnn = null;
 			try
 			{
-				using (cnn = CreateConnection())
+				cnn = CreateConnection();
+				cnn.Open();
+
+				DbCommand cmd = cnn.CreateCommand();
+
+				cmd.CommandText = SqlStrings.GetEnvelopesNotHaveSystemResponse;
+
+				DbParameter param = cmd.CreateParameter();
+				param.DbType = DbType.DateTime;
+				param.ParameterName = "DATE";
+				param.Value = DateTime.Now.AddHours(-6);
+
+				cmd.Parameters.Add(param);
+
+				FixCommand(cmd);
+
+				DbDataReader rdr = cmd.ExecuteReader(CommandBehavior.CloseConnection);
+				while (rdr.Read())
 				{
-					cnn.Open();
-
-					DbCommand cmd = cnn.CreateCommand();
-
-					cmd.CommandText = SqlStrings.GetEnvelopesNotHaveSystemResponse;
-
-					DbParameter param = cmd.CreateParameter();
-					param.DbType = DbType.DateTime;
-					param.ParameterName = "DATE";
-					param.Value = DateTime.Now.AddHours(-6);
-
-					cmd.Parameters.Add(param);
-
-					FixCommand(cmd);
-
-					DbDataReader rdr = cmd.ExecuteReader(CommandBehavior.CloseConnection);
-					while (rdr.Read())
-					{
-						result.Add(Convert.ToInt32(rdr["INCKEYNO"]));
-					}
-					rdr.Close();
+					result.Add(Convert.ToInt32(rdr["INCKEYNO"]));
 				}
+				rdr.Close();
 
 				return result;
 			}

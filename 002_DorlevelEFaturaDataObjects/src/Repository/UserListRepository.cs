@@ -42,6 +42,8 @@ namespace Dorlevel.EFatura.DataObjects.Repository
 				return string.Empty;
 
 			string fileDir = Path.GetTempPath();
+			StreamWriter swEFat = null;
+			StreamWriter swEIrs = null;
 
 			try
 			{
@@ -55,8 +57,8 @@ namespace Dorlevel.EFatura.DataObjects.Repository
 				StringBuilder eirsUsrSb = new StringBuilder();
 
 				// Append mode starts from empty because both files were just recreated.
-				StreamWriter swEFat = new StreamWriter(destinationFilePathEFat, true);
-				StreamWriter swEIrs = new StreamWriter(destinationFilePathEIrs, true);
+				swEFat = new StreamWriter(destinationFilePathEFat, true);
+				swEIrs = new StreamWriter(destinationFilePathEIrs, true);
 
 				for (int i = 0; i < usrList.Count; i++)
 				{
@@ -82,6 +84,8 @@ namespace Dorlevel.EFatura.DataObjects.Repository
 			}
 			finally
 			{
+				swEFat?.Close();
+				swEIrs?.Close();
 			}
 
 			return fileDir;
