@@ -113,9 +113,10 @@ namespace IxsaVo.Rest.Dorlevel
                 param.SetParam(Id.Split(';'));
             }
 
+            Conn cnn = null;
             try
             {
-                Conn cnn = GetConnection();
+                cnn = GetConnection();
 
                 var query = Query.GenerateSingleQuery(typeof(StatementsHeader), Id);
                 StatementsHeader item;
@@ -154,6 +155,10 @@ namespace IxsaVo.Rest.Dorlevel
             catch (Exception e)
             {
                 return new TResult<StatementsHeader>(ErrorHelper.ErrorCode.ERROR_GENERAL, e);
+            }
+            finally
+            {
+                if (cnn.isAssigned()) cnn.Dispose();
             }
         }
 
@@ -395,6 +400,8 @@ namespace IxsaVo.Rest.Dorlevel
                     // turns that into an error result.
                     dekont = dekomas.KalemEkle((TDekontTip)m.DekontTip.Value);
                     m.ToCom(ref dekont);
+                    DisposeComObject(dekont);
+                    dekont = null;
                 }
             }
 

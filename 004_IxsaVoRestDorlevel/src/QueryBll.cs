@@ -50,7 +50,7 @@ namespace IxsaVo.Rest.Dorlevel
 
             string strErr = VerifyTSqlQuery(query, ref outQuery, out boolisSelectQuery);
 
-            if (GetGenerateSelectQueryParam())
+            if (outQuery.isAssigned() && GetGenerateSelectQueryParam())
             {
                 generateSelectQuery = true;
                 Query.GenerateSelectQuery(typeof(JObject), string.Format("({0}) T ", outQuery), false);

@@ -179,17 +179,25 @@ $" B ON (STSABIT.STOK_KODU = B.STOK_KODU)) STSABIT",false);
                 stokEkBilgi = stok.EkBilgi();
                 FillCom(ref stok, ref stokTmlBlg, ref stokEkBilgi);
                 // The company's branch is switched to the item's Sube_Kodu only for the insert,
-                // then put back. This keeps the insert from running under the company's own
-                // branch.
+                // then put back, also when the insert fails. This keeps the insert from running
+                // under the company's own branch.
                 var subeKodu = stok.Sirket.IntSubeKodu;
                 stok.Sirket.IntSubeKodu = stokTmlBlg.Sube_Kodu;
-                stok.kayitYeni();
-                stok.Sirket.IntSubeKodu = subeKodu;
+                try
+                {
+                    stok.kayitYeni();
+                }
+                finally
+                {
+                    stok.Sirket.IntSubeKodu = subeKodu;
+                }
                 // The parts are fetched again after kayitYeni so the response carries the values
                 // as stored. The request's Data is filled in place and returned.
+                DisposeComObject(stokTmlBlg);
+                DisposeComObject(stokEkBilgi);
                 stokTmlBlg = stok.TemelBilgi();
                 stokEkBilgi = stok.EkBilgi();
-                Data.StokTemelBilgi.ToJson(stokTmlBlg);
+                Data.StokTemelBilgi?.ToJson(stokTmlBlg);
                 Data.StokEkBilgi.ToJson(stokEkBilgi);
                 return new TResult<Client.Model.IxsaVo.Items>(Data, Query.qpm);
             }
@@ -263,8 +271,9 @@ $" B ON (STSABIT.STOK_KODU = B.STOK_KODU)) STSABIT",false);
                 if (UseTrans)
                     stok.TransactSupport = false;
                 // The record must be opened and positioned on the first match before kayitSil acts
-                // on it.
-                stok.kayitOku(TOkumaTipi.otAc, $"STSABIT.STOK_KODU='{EscapedId()}'");
+                // on it. With no match, IsSuccessful is false.
+                if (!stok.kayitOku(TOkumaTipi.otAc, $"STSABIT.STOK_KODU='{EscapedId()}'"))
+                    return new TResult<string> { IsSuccessful = false };
                 stok.kayitOku(TOkumaTipi.otIlk, "");
                 stok.kayitSil();
                 // An empty string is the success payload for a delete.

@@ -1,7 +1,9 @@
 using System;
+using System.Configuration;
 using System.Linq;
 using System.Net.Http;
 using Newtonsoft.Json.Linq;
+using Npgsql;
 using Xunit;
 
 namespace IxsaVo.Rest.Tests
@@ -49,6 +51,15 @@ namespace IxsaVo.Rest.Tests
             Assert.Equal(70, (double)voucher["Kalemler"][1]["Tutar"]);
         }
 
+        private static long CompanyDatabaseConnections()
+        {
+            using (var connection = new NpgsqlConnection(ConfigurationManager.AppSettings["EFaturaConnection"]))
+            {
+                connection.Open();
+                return (long)new NpgsqlCommand("SELECT COUNT(*) FROM pg_stat_activity WHERE datname = 'DEMO2024'", connection).ExecuteScalar();
+            }
+        }
+
         [Fact]
         public void ListAndByIdCarryTheLines()
         {
@@ -57,6 +68,11 @@ namespace IxsaVo.Rest.Tests
             Assert.Equal(1, (int)list["TotalCount"]);
             Assert.Equal(2, list["Data"][0]["Kalemler"].Count());
             Assert.Equal("100.01", (string)Send(HttpMethod.Get, $"api/v2/StatementsHeader/{series};1")["Data"]["Kalemler"][1]["Kod"]);
+
+            var connections = CompanyDatabaseConnections();
+            for (int i = 0; i < 3; i++)
+                Send(HttpMethod.Get, $"api/v2/StatementsHeader/{series};1");
+            Assert.True(CompanyDatabaseConnections() <= connections);
         }
 
         [Fact]
