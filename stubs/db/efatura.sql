@@ -1,4 +1,4 @@
--- The e-invoice database of the data objects (002), reached on its Oracle path: the DORLEVEL schema with the
+-- The e-invoice database of the data objects (Dorlevel.EFatura.DataObjects), reached on its Oracle path: the DORLEVEL schema with the
 -- log and envelope tables (TBLEIMZAREG is made by the library itself), and what Oracle has and PostgreSQL
 -- lacks: the catalogue view ALL_TAB_COLUMNS, with Oracle's upper-case names.
 CREATE SCHEMA DORLEVEL;
