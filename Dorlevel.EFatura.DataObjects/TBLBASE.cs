@@ -76,33 +76,33 @@ namespace Dorlevel.EFatura.DataObjects
             cmd.Parameters.Clear();
             DbParameter returnDbParameter = null;
 
-            foreach (PropertyInfo properyInfo in GetType().GetProperties())
+            foreach (PropertyInfo propertyInfo in GetType().GetProperties())
             {
                 DbParameter dbParameter;
 
                 // Only properties marked with TableType become parameters.
-                if (properyInfo.GetCustomAttributes(typeof(TableTypeAttribute), false).Length == 0)
+                if (propertyInfo.GetCustomAttributes(typeof(TableTypeAttribute), false).Length == 0)
                     continue;
 
                 // The identity column match ignores case. That column becomes a valueless output
                 // parameter and is the one returned. The method returns null when no property
                 // matches.
                 if (!string.IsNullOrEmpty(identityColumnName) &&
-                    properyInfo.Name.Equals(identityColumnName, StringComparison.InvariantCultureIgnoreCase))
+                    propertyInfo.Name.Equals(identityColumnName, StringComparison.InvariantCultureIgnoreCase))
                 {
                     dbParameter = cmd.CreateParameter();
-                    dbParameter.ParameterName = properyInfo.Name;
-                    dbParameter.DbType = TypeMapper.GetDbType(properyInfo.PropertyType);
+                    dbParameter.ParameterName = propertyInfo.Name;
+                    dbParameter.DbType = TypeMapper.GetDbType(propertyInfo.PropertyType);
                     dbParameter.Direction = ParameterDirection.Output;
                     cmd.Parameters.Add(dbParameter);
                     returnDbParameter = dbParameter;
                     continue;
                 }
 
-                var val = GetPropertyValue(properyInfo.Name);
+                var val = GetPropertyValue(propertyInfo.Name);
                 dbParameter = cmd.CreateParameter();
-                dbParameter.ParameterName = properyInfo.Name;
-                dbParameter.DbType = TypeMapper.GetDbType(properyInfo.PropertyType);
+                dbParameter.ParameterName = propertyInfo.Name;
+                dbParameter.DbType = TypeMapper.GetDbType(propertyInfo.PropertyType);
                 dbParameter.Value = val is Enum ? Convert.ToInt16(val) : val ?? DBNull.Value;
 
                 // Always stamped with local DateTime.Now, overriding any value set on the object.

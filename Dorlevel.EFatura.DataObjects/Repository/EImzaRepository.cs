@@ -51,15 +51,15 @@ namespace Dorlevel.EFatura.DataObjects.Repository
             // The conflict checks below only see this computer's rows for the same company and
             // entity code. SIRKET is compared against the value as returned by GetAllByComputer,
             // which applies ConvertToTurkish.
-            List<TBLEIMZAREG> limits = GetAllByComputer(eImzareg.COMPUTERNAME).Where(x => x.ISLETME_KODU == eImzareg.ISLETME_KODU && x.SIRKET == eImzareg.SIRKET).ToList();
-            if (limits.Any())
+            List<TBLEIMZAREG> existingDefinitions = GetAllByComputer(eImzareg.COMPUTERNAME).Where(x => x.ISLETME_KODU == eImzareg.ISLETME_KODU && x.SIRKET == eImzareg.SIRKET).ToList();
+            if (existingDefinitions.Any())
             {
                 if (fromNewCertificateForm)
                 {
                     // A Hepsi definition may not sit beside any specific usage type for the same
                     // computer, company and entity. A new Hepsi row is refused as soon as one
                     // non-Hepsi row exists.
-                    TBLEIMZAREG imzaReg = limits.FirstOrDefault(x => x.KULLANIM_YERI != UsageType.Hepsi);
+                    TBLEIMZAREG imzaReg = existingDefinitions.FirstOrDefault(x => x.KULLANIM_YERI != UsageType.Hepsi);
                     if (eImzareg.KULLANIM_YERI == UsageType.Hepsi)
                     {
                         if (imzaReg != null)
@@ -72,7 +72,7 @@ namespace Dorlevel.EFatura.DataObjects.Repository
                     // gets replaced by Update. A row whose type differs is refused. For example,
                     // an existing Hepsi row blocks a new EDefter row, and the message names
                     // "Hepsi". An existing Hepsi row with a new Hepsi row passes and is replaced.
-                    imzaReg = limits.FirstOrDefault(x => (x.KULLANIM_YERI == eImzareg.KULLANIM_YERI) || (x.KULLANIM_YERI == UsageType.Hepsi));
+                    imzaReg = existingDefinitions.FirstOrDefault(x => (x.KULLANIM_YERI == eImzareg.KULLANIM_YERI) || (x.KULLANIM_YERI == UsageType.Hepsi));
                     if (imzaReg != null && eImzareg.KULLANIM_YERI != imzaReg.KULLANIM_YERI)
                     {
                         ErrorMessage = $"Aynı bilgisayar, şirket ve işletme için kullanım yeri {GetUsageTypeText(imzaReg.KULLANIM_YERI)} olan bir tanım bulunduğu için yeni tanım gerçekleştirilememektedir.";
@@ -80,9 +80,9 @@ namespace Dorlevel.EFatura.DataObjects.Repository
                     }
                     Update(eImzareg);
                 }
-                else if ((limits.Count > 1 || eImzareg.OldKullanimYeri == UsageType.None) & kullanimYeriDegisti)
+                else if ((existingDefinitions.Count > 1 || eImzareg.OldKullanimYeri == UsageType.None) & kullanimYeriDegisti)
                 {
-                    TBLEIMZAREG imzaReg = limits.FirstOrDefault(x => x.KULLANIM_YERI != UsageType.Hepsi);
+                    TBLEIMZAREG imzaReg = existingDefinitions.FirstOrDefault(x => x.KULLANIM_YERI != UsageType.Hepsi);
                     if (eImzareg.KULLANIM_YERI == UsageType.Hepsi)
                     {
                         if (imzaReg != null)
@@ -91,7 +91,7 @@ namespace Dorlevel.EFatura.DataObjects.Repository
                             throw new Exception(ErrorMessage);
                         }
                     }
-                    imzaReg = limits.FirstOrDefault(x => (x.KULLANIM_YERI == eImzareg.KULLANIM_YERI) || (x.KULLANIM_YERI == UsageType.Hepsi));
+                    imzaReg = existingDefinitions.FirstOrDefault(x => (x.KULLANIM_YERI == eImzareg.KULLANIM_YERI) || (x.KULLANIM_YERI == UsageType.Hepsi));
                     if (imzaReg != null)
                     {
                         ErrorMessage = $"Aynı bilgisayar, şirket ve işletme için kullanım yeri {GetUsageTypeText(imzaReg.KULLANIM_YERI)} olan bir tanım bulunduğu için yeni tanım gerçekleştirilememektedir.";

@@ -27,7 +27,7 @@ namespace Dorlevel.EFatura.DataObjects.Repository
 		private List<EfExternalSql> _sqlList;
 		private static bool _isTurkishCollation;
 		private static bool _isSql2005;
-		private static bool _isCoallationSet;
+		private static bool _isCollationSet;
 
 		public static bool Test { get; set; }
 
@@ -73,12 +73,12 @@ namespace Dorlevel.EFatura.DataObjects.Repository
 				DbCommand cmd = cnn.CreateCommand();
 				cmd.CommandText = SqlStrings.GetCollation;
 
-				DbParameter _databasename = cmd.CreateParameter();
-				_databasename.ParameterName = "DATABASENAME";
-				_databasename.DbType = DbType.String;
-				_databasename.Value = databasename;
+				DbParameter databaseNameParam = cmd.CreateParameter();
+				databaseNameParam.ParameterName = "DATABASENAME";
+				databaseNameParam.DbType = DbType.String;
+				databaseNameParam.Value = databasename;
 
-				cmd.Parameters.Add(_databasename);
+				cmd.Parameters.Add(databaseNameParam);
 
 				FixCommand(cmd);
 
@@ -93,7 +93,7 @@ namespace Dorlevel.EFatura.DataObjects.Repository
 				rdr.Close();
 				// Set only when the query completes, so a failed lookup runs again on the next
 				// Configure call.
-				_isCoallationSet = true;
+				_isCollationSet = true;
 			}
 			catch (Exception ex)
 			{
@@ -145,7 +145,7 @@ namespace Dorlevel.EFatura.DataObjects.Repository
 			// Collation detection runs only for SQL Server, and only until one lookup has
 			// succeeded in this process.
 			if (_providerType != ProviderType.SystemDataSqlClient) return;
-			if (_isCoallationSet) return;
+			if (_isCollationSet) return;
 
 			DbConnectionStringBuilder builder = new DbConnectionStringBuilder
 			{
@@ -220,10 +220,10 @@ namespace Dorlevel.EFatura.DataObjects.Repository
 					// This applies only when the command exposes no BindByName property.
 					if (param.ParameterName.Equals("XMLVERI", StringComparison.InvariantCultureIgnoreCase) && bindByName == null)
 					{
-						PropertyInfo oracleGbType = param.GetType().GetProperty("OracleType");
-						if (oracleGbType != null)
+						PropertyInfo oracleType = param.GetType().GetProperty("OracleType");
+						if (oracleType != null)
 						{
-							oracleGbType.SetValue(param, 4, null);
+							oracleType.SetValue(param, 4, null);
 						}
 					}
 				}
@@ -460,11 +460,11 @@ namespace Dorlevel.EFatura.DataObjects.Repository
 
 				cmd.CommandText = SqlStrings.UpdateZarfForInternalService;
 
-				DbParameter deparam = cmd.CreateParameter();
-				deparam.ParameterName = "INCKEYNO";
-				deparam.DbType = DbType.Int32;
-				deparam.Value = inckeyno;
-				cmd.Parameters.Add(deparam);
+				DbParameter inckeynoParam = cmd.CreateParameter();
+				inckeynoParam.ParameterName = "INCKEYNO";
+				inckeynoParam.DbType = DbType.Int32;
+				inckeynoParam.Value = inckeyno;
+				cmd.Parameters.Add(inckeynoParam);
 
 				DbParameter param = cmd.CreateParameter();
 				param.ParameterName = "DURUM";

@@ -15,18 +15,18 @@ namespace Dorlevel.EFatura.DataObjects.Repository
 			pFileWriter.WriteLine(pLine);
 		}
 
-		public void DeleteFile(string pFilePAth)
+		public void DeleteFile(string pFilePath)
 		{
-			if (File.Exists(pFilePAth))
-				File.Delete(pFilePAth);
+			if (File.Exists(pFilePath))
+				File.Delete(pFilePath);
 		}
 
-		public void CreateFile(string pFilePAth)
+		public void CreateFile(string pFilePath)
 		{
-			if (File.Exists(pFilePAth))
-				DeleteFile(pFilePAth);
+			if (File.Exists(pFilePath))
+				DeleteFile(pFilePath);
 
-			FileStream file = File.Create(pFilePAth);
+			FileStream file = File.Create(pFilePath);
 			file.Close();
 		}
 
@@ -109,7 +109,7 @@ namespace Dorlevel.EFatura.DataObjects.Repository
 			sb.Append(delimiter);
 			sb.Append(user.Type);
 			sb.Append(delimiter);
-			sb.Append(Convert.ToDateTime(user.RegisterTime).ToString("yyyy-MM-dd"));
+			sb.Append(user.RegisterTime.ToString("yyyy-MM-dd"));
 			sb.Append(delimiter);
 			sb.Append(0);
 			sb.Append(delimiter);
