@@ -8,7 +8,7 @@ namespace IxsaVo50
     /// Constructing this class with new activates the COM object registered under this CLSID. If
     /// the server is not registered, a COMException is thrown.
     /// </summary>
-    [ComImport, TypeLibType((short) 2), Guid("522CDC0E-4067-485B-A012-8F24F2405313"), ClassInterface((short) 0)]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate), Guid("522CDC0E-4067-485B-A012-8F24F2405313"), ClassInterface(ClassInterfaceType.None)]
     public class DorlevelBildirimClass : IDorlevelBildirim, DorlevelBildirim
     {
         // Methods

@@ -8,11 +8,11 @@ namespace IxsaVo50
     /// The type library flags this coclass hidden and, unlike the other classes here, not
     /// creatable. HataVer is hidden and restricted, and SetKernel is true when omitted.
     /// </summary>
-    [ComImport, Guid("BF83371B-B845-444D-99E3-13175CB9E743"), TypeLibType((short) 16), ClassInterface((short) 0)]
+    [ComImport, Guid("BF83371B-B845-444D-99E3-13175CB9E743"), TypeLibType(TypeLibTypeFlags.FHidden), ClassInterface(ClassInterfaceType.None)]
     public class DorlevelHataClass : IDorlevelHata, DorlevelHata
     {
         // Methods
-        [DispId(0xc9), TypeLibFunc((short) 0x41), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        [DispId(0xc9), TypeLibFunc(TypeLibFuncFlags.FHidden | TypeLibFuncFlags.FRestricted), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void HataVer([MarshalAs(UnmanagedType.I4), In] int Kod, [MarshalAs(UnmanagedType.BStr), In] string Hata, [MarshalAs(UnmanagedType.BStr), In] string Detay, [In, Optional, DefaultParameterValue(true)] bool SetKernel);
     }
 }

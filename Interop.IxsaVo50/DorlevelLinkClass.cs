@@ -7,7 +7,7 @@ namespace IxsaVo50
     /// <summary>
     /// Each call passes one string as a BSTR. A null string crosses as a null BSTR.
     /// </summary>
-    [ComImport, Guid("1654DFC1-5F82-42AF-8DFA-B0E4666D4014"), TypeLibType((short) 2), ClassInterface((short) 0)]
+    [ComImport, Guid("1654DFC1-5F82-42AF-8DFA-B0E4666D4014"), TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None)]
     public class DorlevelLinkClass : IDorlevelLink, DorlevelLink
     {
         // Methods

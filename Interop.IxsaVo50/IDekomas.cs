@@ -6,7 +6,7 @@ namespace IxsaVo50
     /// <summary>
     /// A voucher: its header and its lines (Dekont), saved together by Tamamla.
     /// </summary>
-    [ComImport, Guid("6F0B5D7A-3C1E-4B8A-9F52-1D4E7C0A9B30"), TypeLibType((short) 0x1040), InterfaceType((short) 2)]
+    [ComImport, Guid("6F0B5D7A-3C1E-4B8A-9F52-1D4E7C0A9B30"), TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface IDekomas
     {
         bool TransactSupport { [DispId(0xc9)] set; }
@@ -38,7 +38,7 @@ namespace IxsaVo50
     {
     }
 
-    [ComImport, Guid("6F0B5D7A-3C1E-4B8A-9F52-1D4E7C0A9B31"), InterfaceType((short) 2)]
+    [ComImport, Guid("6F0B5D7A-3C1E-4B8A-9F52-1D4E7C0A9B31"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface Dekont
     {
         TDekontTip DekontTip { [DispId(0xc9)] get; }

@@ -3,7 +3,7 @@ namespace IxsaVo50
     using System;
     using System.Runtime.InteropServices;
 
-    [ComImport, Guid("63B84D97-8788-51E5-B4E4-04C5E12900C6"), TypeLibType((short) 0x1040), InterfaceType((short) 2)]
+    [ComImport, Guid("63B84D97-8788-51E5-B4E4-04C5E12900C6"), TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface IDorlevelBildirim
     {
         [DispId(0xcc)]

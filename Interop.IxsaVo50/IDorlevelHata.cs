@@ -3,10 +3,10 @@ namespace IxsaVo50
     using System;
     using System.Runtime.InteropServices;
 
-    [ComImport, Guid("2E11A7ED-F1D0-554E-95EE-D985E68F020F"), TypeLibType((short) 0x1040), InterfaceType((short) 2)]
+    [ComImport, Guid("2E11A7ED-F1D0-554E-95EE-D985E68F020F"), TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface IDorlevelHata
     {
-        [DispId(0xc9), TypeLibFunc((short) 0x41)]
+        [DispId(0xc9), TypeLibFunc(TypeLibFuncFlags.FHidden | TypeLibFuncFlags.FRestricted)]
         void HataVer([MarshalAs(UnmanagedType.I4), In] int Kod, [MarshalAs(UnmanagedType.BStr), In] string Hata, [MarshalAs(UnmanagedType.BStr), In] string Detay, [In, Optional, DefaultParameterValue(true)] bool SetKernel);
     }
 

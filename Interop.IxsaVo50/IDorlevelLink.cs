@@ -3,7 +3,7 @@ namespace IxsaVo50
     using System;
     using System.Runtime.InteropServices;
 
-    [ComImport, Guid("11DF4F58-E822-50A6-A36C-4D344BF03C95"), TypeLibType((short) 0x1040), InterfaceType((short) 2)]
+    [ComImport, Guid("11DF4F58-E822-50A6-A36C-4D344BF03C95"), TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface IDorlevelLink
     {
         [DispId(0xcb)]

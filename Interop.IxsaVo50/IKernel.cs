@@ -6,7 +6,7 @@ namespace IxsaVo50
     /// The ERP's entry object. Its coclass, KernelClass, is not declared here: the program links the
     /// one that its host provides.
     /// </summary>
-    [ComImport, Guid("6F0B5D7A-3C1E-4B8A-9F52-1D4E7C0A9B01"), TypeLibType((short) 0x1040), InterfaceType((short) 2)]
+    [ComImport, Guid("6F0B5D7A-3C1E-4B8A-9F52-1D4E7C0A9B01"), TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface IKernel
     {
         string Version { [DispId(0xc9)] [return: MarshalAs(UnmanagedType.BStr)] get; }

@@ -7,7 +7,7 @@ namespace IxsaVo50
     /// A producer receipt: its header (Ust) and lines, saved together by Kaydet. Receipt numbers are
     /// given per customer ("CUSTOMER/N").
     /// </summary>
-    [ComImport, Guid("6F0B5D7A-3C1E-4B8A-9F52-1D4E7C0A9B60"), TypeLibType((short) 0x1040), InterfaceType((short) 2)]
+    [ComImport, Guid("6F0B5D7A-3C1E-4B8A-9F52-1D4E7C0A9B60"), TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface IMustahsil
     {
         bool TransactSupport { [DispId(0xc9)] set; }
@@ -49,7 +49,7 @@ namespace IxsaVo50
     /// The header: BRUTTUTAR is the sum of the lines' amounts and Genel_Toplam what remains of it after
     /// Stopaj and Borsa.
     /// </summary>
-    [ComImport, Guid("6F0B5D7A-3C1E-4B8A-9F52-1D4E7C0A9B61"), InterfaceType((short) 2)]
+    [ComImport, Guid("6F0B5D7A-3C1E-4B8A-9F52-1D4E7C0A9B61"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface MustahsilUst
     {
         string FATIRS_NO { [DispId(0xc9)] [return: MarshalAs(UnmanagedType.BStr)] get; [DispId(0xc9)] [param: MarshalAs(UnmanagedType.BStr)] set; }
@@ -62,7 +62,7 @@ namespace IxsaVo50
         double Genel_Toplam { [DispId(0xd0)] get; }
     }
 
-    [ComImport, Guid("6F0B5D7A-3C1E-4B8A-9F52-1D4E7C0A9B62"), InterfaceType((short) 2)]
+    [ComImport, Guid("6F0B5D7A-3C1E-4B8A-9F52-1D4E7C0A9B62"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface MustahsilKalem
     {
         string STra_FATIRSNO { [DispId(0xc9)] [return: MarshalAs(UnmanagedType.BStr)] get; }

@@ -5,7 +5,7 @@ namespace IxsaVo50
     /// <summary>
     /// Runs SQL on the company's database and walks the rows of its result.
     /// </summary>
-    [ComImport, Guid("6F0B5D7A-3C1E-4B8A-9F52-1D4E7C0A9B40"), TypeLibType((short) 0x1040), InterfaceType((short) 2)]
+    [ComImport, Guid("6F0B5D7A-3C1E-4B8A-9F52-1D4E7C0A9B40"), TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface INetRS
     {
         [DispId(0xc9)]
@@ -27,7 +27,7 @@ namespace IxsaVo50
     /// <summary>
     /// A column of the current row.
     /// </summary>
-    [ComImport, Guid("6F0B5D7A-3C1E-4B8A-9F52-1D4E7C0A9B41"), InterfaceType((short) 2)]
+    [ComImport, Guid("6F0B5D7A-3C1E-4B8A-9F52-1D4E7C0A9B41"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface NetField
     {
         string FieldName { [DispId(0xc9)] [return: MarshalAs(UnmanagedType.BStr)] get; }

@@ -3,7 +3,7 @@ namespace IxsaVo50
     using System;
     using System.Runtime.InteropServices;
 
-    [ComImport, Guid("836D34CC-627A-5247-92FD-6601970217AD"), TypeLibType((short) 0x1040), InterfaceType((short) 2)]
+    [ComImport, Guid("836D34CC-627A-5247-92FD-6601970217AD"), TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface IOtonomBakim
     {
         [DispId(0xcf)]

@@ -3,7 +3,7 @@ namespace IxsaVo50
     using System;
     using System.Runtime.InteropServices;
 
-    [ComImport, Guid("EE7C70AB-4C2B-5AE9-992A-C4677D33176D"), TypeLibType((short) 0x1040), InterfaceType((short) 2)]
+    [ComImport, Guid("EE7C70AB-4C2B-5AE9-992A-C4677D33176D"), TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface IOzelHesKapat
     {
         [DispId(0xcf)]

@@ -3,14 +3,14 @@ namespace IxsaVo50
     using System;
     using System.Runtime.InteropServices;
 
-    [ComImport, Guid("055F9443-800C-556C-9829-BE31E89C2425"), TypeLibType((short) 0x1040), InterfaceType((short) 2)]
+    [ComImport, Guid("055F9443-800C-556C-9829-BE31E89C2425"), TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface IPlanBilDeg
     {
         [DispId(310)]
         void BeginIPSBlockData();
         [DispId(0x137)]
         void EndIPSBlockData();
-        [DispId(0xcc), TypeLibFunc((short) 0x41)]
+        [DispId(0xcc), TypeLibFunc(TypeLibFuncFlags.FHidden | TypeLibFuncFlags.FRestricted)]
         void HataVer([MarshalAs(UnmanagedType.I4), In] int Kod, [In, MarshalAs(UnmanagedType.BStr)] string Hata, [MarshalAs(UnmanagedType.BStr), In] string Detay);
         [DispId(0x130)]
         bool kayitOku([MarshalAs(UnmanagedType.I4), In] TOkumaTipi OkumaTipi, [In, MarshalAs(UnmanagedType.BStr), Optional, DefaultParameterValue("")] string Kisit);

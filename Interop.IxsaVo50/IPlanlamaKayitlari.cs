@@ -3,14 +3,14 @@ namespace IxsaVo50
     using System;
     using System.Runtime.InteropServices;
 
-    [ComImport, Guid("20091D59-2ADD-5214-89C3-982C9BEDA962"), TypeLibType((short) 0x1040), InterfaceType((short) 2)]
+    [ComImport, Guid("20091D59-2ADD-5214-89C3-982C9BEDA962"), TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface IPlanlamaKayitlari
     {
         [DispId(310)]
         void BeginIPSBlockData();
         [DispId(0x137)]
         void EndIPSBlockData();
-        [DispId(0xcc), TypeLibFunc((short) 0x41)]
+        [DispId(0xcc), TypeLibFunc(TypeLibFuncFlags.FHidden | TypeLibFuncFlags.FRestricted)]
         void HataVer([MarshalAs(UnmanagedType.I4), In] int Kod, [MarshalAs(UnmanagedType.BStr), In] string Hata, [In, MarshalAs(UnmanagedType.BStr)] string Detay);
         [DispId(0x130)]
         bool kayitOku([MarshalAs(UnmanagedType.I4), In] TOkumaTipi OkumaTipi, [Optional, MarshalAs(UnmanagedType.BStr), In, DefaultParameterValue("")] string Kisit);

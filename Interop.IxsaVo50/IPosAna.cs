@@ -3,7 +3,7 @@ namespace IxsaVo50
     using System;
     using System.Runtime.InteropServices;
 
-    [ComImport, Guid("A4BBD39B-A800-5FB6-896E-41C75A059FC7"), TypeLibType((short) 0x1040), InterfaceType((short) 2)]
+    [ComImport, Guid("A4BBD39B-A800-5FB6-896E-41C75A059FC7"), TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface IPosAna
     {
         [DispId(0xc9)]

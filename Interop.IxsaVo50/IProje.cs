@@ -3,7 +3,7 @@ namespace IxsaVo50
     using System;
     using System.Runtime.InteropServices;
 
-    [ComImport, Guid("6A1B09D9-A362-5907-BD19-4E7BAC7FE096"), TypeLibType((short) 0x1040), InterfaceType((short) 2)]
+    [ComImport, Guid("6A1B09D9-A362-5907-BD19-4E7BAC7FE096"), TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface IProje
     {
         [DispId(310)]
@@ -12,7 +12,7 @@ namespace IxsaVo50
         void EndIPSBlockData();
         [DispId(0x133)]
         int getirAktifNDS([MarshalAs(UnmanagedType.I4), In] TNDSTip NDSTip);
-        [DispId(0xcc), TypeLibFunc((short) 0x41)]
+        [DispId(0xcc), TypeLibFunc(TypeLibFuncFlags.FHidden | TypeLibFuncFlags.FRestricted)]
         void HataVer([In, MarshalAs(UnmanagedType.I4)] int Kod, [In, MarshalAs(UnmanagedType.BStr)] string Hata, [MarshalAs(UnmanagedType.BStr), In] string Detay);
         [DispId(0x130)]
         bool kayitOku([MarshalAs(UnmanagedType.I4), In] TOkumaTipi OkumaTipi, [Optional, In, MarshalAs(UnmanagedType.BStr), DefaultParameterValue("")] string Kisit);

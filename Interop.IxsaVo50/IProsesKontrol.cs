@@ -3,7 +3,7 @@ namespace IxsaVo50
     using System;
     using System.Runtime.InteropServices;
 
-    [ComImport, Guid("B4ADBE4E-85FF-5CBC-8463-9FB8D1F678B3"), TypeLibType((short) 0x1040), InterfaceType((short) 2)]
+    [ComImport, Guid("B4ADBE4E-85FF-5CBC-8463-9FB8D1F678B3"), TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface IProsesKontrol
     {
         [DispId(210)]

@@ -3,7 +3,7 @@ namespace IxsaVo50
     using System;
     using System.Runtime.InteropServices;
 
-    [ComImport, Guid("35CC15FC-EFB7-56D9-AA06-0AD237E800C3"), TypeLibType((short) 0x1040), InterfaceType((short) 2)]
+    [ComImport, Guid("35CC15FC-EFB7-56D9-AA06-0AD237E800C3"), TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface IReceteKaydiKilitleme
     {
         [DispId(0xcb)]

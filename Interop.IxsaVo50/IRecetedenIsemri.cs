@@ -3,7 +3,7 @@ namespace IxsaVo50
     using System;
     using System.Runtime.InteropServices;
 
-    [ComImport, Guid("786BAE3E-1C9A-503A-B32B-14C364FB8C0D"), TypeLibType((short) 0x1040), InterfaceType((short) 2)]
+    [ComImport, Guid("786BAE3E-1C9A-503A-B32B-14C364FB8C0D"), TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface IRecetedenIsemri
     {
         [DispId(0xcf)]

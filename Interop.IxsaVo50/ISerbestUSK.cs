@@ -7,7 +7,7 @@ namespace IxsaVo50
     /// A free finished-goods receipt: the product made (the header) and the lines, usually the
     /// materials its recipe consumes, which may be changed before producing.
     /// </summary>
-    [ComImport, Guid("6F0B5D7A-3C1E-4B8A-9F52-1D4E7C0A9B80"), TypeLibType((short) 0x1040), InterfaceType((short) 2)]
+    [ComImport, Guid("6F0B5D7A-3C1E-4B8A-9F52-1D4E7C0A9B80"), TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface ISerbestUSK
     {
         bool TransactSupport { [DispId(0xc9)] set; }
@@ -57,7 +57,7 @@ namespace IxsaVo50
     {
     }
 
-    [ComImport, Guid("6F0B5D7A-3C1E-4B8A-9F52-1D4E7C0A9B81"), InterfaceType((short) 2)]
+    [ComImport, Guid("6F0B5D7A-3C1E-4B8A-9F52-1D4E7C0A9B81"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface SerbestUSKKalem
     {
         int Index { [DispId(0xc9)] get; }

@@ -6,7 +6,7 @@ namespace IxsaVo50
     /// A stock item: its primary part (TemelBilgi) and supplementary part (EkBilgi), read and written
     /// as one record.
     /// </summary>
-    [ComImport, Guid("6F0B5D7A-3C1E-4B8A-9F52-1D4E7C0A9B20"), TypeLibType((short) 0x1040), InterfaceType((short) 2)]
+    [ComImport, Guid("6F0B5D7A-3C1E-4B8A-9F52-1D4E7C0A9B20"), TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface IStok
     {
         bool TransactSupport { [DispId(0xc9)] set; }
@@ -32,14 +32,14 @@ namespace IxsaVo50
     {
     }
 
-    [ComImport, Guid("6F0B5D7A-3C1E-4B8A-9F52-1D4E7C0A9B21"), InterfaceType((short) 2)]
+    [ComImport, Guid("6F0B5D7A-3C1E-4B8A-9F52-1D4E7C0A9B21"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface StokTemelBilgi
     {
         string Stok_Kodu { [DispId(0xc9)] [return: MarshalAs(UnmanagedType.BStr)] get; [DispId(0xc9)] [param: MarshalAs(UnmanagedType.BStr)] set; }
         int Sube_Kodu { [DispId(0xca)] get; [DispId(0xca)] set; }
     }
 
-    [ComImport, Guid("6F0B5D7A-3C1E-4B8A-9F52-1D4E7C0A9B22"), InterfaceType((short) 2)]
+    [ComImport, Guid("6F0B5D7A-3C1E-4B8A-9F52-1D4E7C0A9B22"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface StokEkBilgi
     {
         string Stok_Kodu { [DispId(0xc9)] [return: MarshalAs(UnmanagedType.BStr)] get; [DispId(0xc9)] [param: MarshalAs(UnmanagedType.BStr)] set; }

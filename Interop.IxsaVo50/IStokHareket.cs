@@ -5,7 +5,7 @@ namespace IxsaVo50
     /// <summary>
     /// A stock movement; the ERP keeps the item's balance from its movements.
     /// </summary>
-    [ComImport, Guid("6F0B5D7A-3C1E-4B8A-9F52-1D4E7C0A9B23"), TypeLibType((short) 0x1040), InterfaceType((short) 2)]
+    [ComImport, Guid("6F0B5D7A-3C1E-4B8A-9F52-1D4E7C0A9B23"), TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface IStokHareket
     {
         bool TransactSupport { [DispId(0xc9)] set; }

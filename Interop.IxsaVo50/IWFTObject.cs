@@ -6,7 +6,7 @@ namespace IxsaVo50
     /// <summary>
     /// A work-flow task sent by the logged-in user to another ERP user.
     /// </summary>
-    [ComImport, Guid("6F0B5D7A-3C1E-4B8A-9F52-1D4E7C0A9B70"), TypeLibType((short) 0x1040), InterfaceType((short) 2)]
+    [ComImport, Guid("6F0B5D7A-3C1E-4B8A-9F52-1D4E7C0A9B70"), TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface IWFTObject
     {
         bool TransactSupport { [DispId(0xc9)] set; }

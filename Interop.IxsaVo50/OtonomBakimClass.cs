@@ -4,7 +4,7 @@ namespace IxsaVo50
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
-    [ComImport, ClassInterface((short) 0), Guid("07C25C3D-DB4F-45C0-9132-DD44B0BF2C2B"), TypeLibType((short) 2)]
+    [ComImport, ClassInterface(ClassInterfaceType.None), Guid("07C25C3D-DB4F-45C0-9132-DD44B0BF2C2B"), TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class OtonomBakimClass : IOtonomBakim, OtonomBakim
     {
         // Methods

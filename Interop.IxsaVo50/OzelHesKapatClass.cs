@@ -8,7 +8,7 @@ namespace IxsaVo50
     /// This is a creatable coclass. Each Ekle method has a matching Sil method whose DispId sits
     /// next to it.
     /// </summary>
-    [TypeLibType((short) 2), ClassInterface((short) 0), Guid("086AA767-B8B2-456A-B1D9-51E2FC603B28"), ComImport]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None), Guid("086AA767-B8B2-456A-B1D9-51E2FC603B28"), ComImport]
     public class OzelHesKapatClass : IOzelHesKapat, OzelHesKapat
     {
         // Methods

@@ -8,7 +8,7 @@ namespace IxsaVo50
     /// PlanBilDeg, PlanlamaKayitlari and Proje use the same DispIds for their shared members:
     /// kayitYeni at 0x12d through EndIPSBlockData at 0x137, and HataVer at 0xcc.
     /// </summary>
-    [ComImport, TypeLibType((short) 2), ClassInterface((short) 0), Guid("1A5005D0-05F8-4EA0-A83C-040516FE238A")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None), Guid("1A5005D0-05F8-4EA0-A83C-040516FE238A")]
     public class PlanBilDegClass : IPlanBilDeg, PlanBilDeg
     {
         // Methods
@@ -24,7 +24,7 @@ namespace IxsaVo50
         /// The type library flags this HataVer hidden and restricted (0x40 plus 0x01). Unlike
         /// DorlevelHata's version, it has no SetKernel parameter.
         /// </summary>
-        [DispId(0xcc), TypeLibFunc((short) 0x41), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        [DispId(0xcc), TypeLibFunc(TypeLibFuncFlags.FHidden | TypeLibFuncFlags.FRestricted), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void HataVer([MarshalAs(UnmanagedType.I4), In] int Kod, [In, MarshalAs(UnmanagedType.BStr)] string Hata, [MarshalAs(UnmanagedType.BStr), In] string Detay);
         /// <summary>
         /// If Kisit is omitted, C# passes an empty string, not null. OkumaTipi crosses as a 32-bit

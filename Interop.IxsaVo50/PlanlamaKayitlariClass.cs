@@ -8,7 +8,7 @@ namespace IxsaVo50
     /// Members shared with PlanBilDeg keep the same DispIds here. PlanlamaKayitGetir at 0x1e2 is
     /// the one addition.
     /// </summary>
-    [ComImport, Guid("68142345-A4BB-4BFC-8FC0-0A4C3CF59663"), TypeLibType((short) 2), ClassInterface((short) 0)]
+    [ComImport, Guid("68142345-A4BB-4BFC-8FC0-0A4C3CF59663"), TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None)]
     public class PlanlamaKayitlariClass : IPlanlamaKayitlari, PlanlamaKayitlari
     {
         // Methods
@@ -20,7 +20,7 @@ namespace IxsaVo50
         /// This is a hidden, restricted member in the type library, with the same three-argument
         /// form as in PlanBilDeg.
         /// </summary>
-        [DispId(0xcc), TypeLibFunc((short) 0x41), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        [DispId(0xcc), TypeLibFunc(TypeLibFuncFlags.FHidden | TypeLibFuncFlags.FRestricted), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void HataVer([MarshalAs(UnmanagedType.I4), In] int Kod, [MarshalAs(UnmanagedType.BStr), In] string Hata, [In, MarshalAs(UnmanagedType.BStr)] string Detay);
         /// <summary>
         /// An omitted Kisit is sent as an empty string. The read type crosses as a 32-bit integer.

@@ -4,7 +4,7 @@ namespace IxsaVo50
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
-    [TypeLibType((short) 2), ClassInterface((short) 0), Guid("AE66216C-8E1E-4CD8-988E-532D4BBC05D8"), ComImport]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None), Guid("AE66216C-8E1E-4CD8-988E-532D4BBC05D8"), ComImport]
     public class PoliceTahakkukClass : IPoliceTahakkuk, PoliceTahakkuk
     {
         // Methods
@@ -14,7 +14,7 @@ namespace IxsaVo50
         /// <summary>
         /// This is hidden in the type library. Unlike MahsupOlustur, it returns no NetStrList.
         /// </summary>
-        [DispId(0xd9), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), TypeLibFunc((short) 0x40)]
+        [DispId(0xd9), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), TypeLibFunc(TypeLibFuncFlags.FHidden)]
         public virtual extern void MahsupOlustur2();
     }
 }

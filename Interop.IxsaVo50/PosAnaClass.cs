@@ -7,7 +7,7 @@ namespace IxsaVo50
     /// <summary>
     /// SonAktarim crosses as a VARIANT_BOOL, so the server receives -1 for true and 0 for false.
     /// </summary>
-    [Guid("1322D1A3-2B65-45DC-9E7B-9CF851F6229E"), TypeLibType((short) 2), ClassInterface((short) 0), ComImport]
+    [Guid("1322D1A3-2B65-45DC-9E7B-9CF851F6229E"), TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None), ComImport]
     public class PosAnaClass : IPosAna, PosAna
     {
         // Methods

@@ -8,7 +8,7 @@ namespace IxsaVo50
     /// The record members here use the same DispIds as in PlanBilDeg and PlanlamaKayitlari. This
     /// class adds no members of its own.
     /// </summary>
-    [Guid("31FD0AA4-B4F7-4D66-8C4E-9D54A696EC11"), TypeLibType((short) 2), ClassInterface((short) 0), ComImport]
+    [Guid("31FD0AA4-B4F7-4D66-8C4E-9D54A696EC11"), TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None), ComImport]
     public class ProjeClass : IProje, Proje
     {
         // Methods
@@ -27,7 +27,7 @@ namespace IxsaVo50
         /// <summary>
         /// The type library marks this hidden and restricted. There is no SetKernel parameter here.
         /// </summary>
-        [DispId(0xcc), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), TypeLibFunc((short) 0x41)]
+        [DispId(0xcc), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), TypeLibFunc(TypeLibFuncFlags.FHidden | TypeLibFuncFlags.FRestricted)]
         public virtual extern void HataVer([In, MarshalAs(UnmanagedType.I4)] int Kod, [In, MarshalAs(UnmanagedType.BStr)] string Hata, [MarshalAs(UnmanagedType.BStr), In] string Detay);
         /// <summary>
         /// An omitted Kisit is sent as an empty string, not null.

@@ -7,7 +7,7 @@ namespace IxsaVo50
     /// <summary>
     /// Measurements are created by code with OlcumYeni but read and removed by index.
     /// </summary>
-    [ClassInterface((short) 0), ComImport, TypeLibType((short) 2), Guid("C1D1BFF9-EBA3-4D93-BFB1-38CBB1B575CC")]
+    [ClassInterface(ClassInterfaceType.None), ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate), Guid("C1D1BFF9-EBA3-4D93-BFB1-38CBB1B575CC")]
     public class ProsesKontrolClass : IProsesKontrol, ProsesKontrol
     {
         // Methods

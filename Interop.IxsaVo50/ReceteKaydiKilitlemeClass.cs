@@ -7,7 +7,7 @@ namespace IxsaVo50
     /// <summary>
     /// Users can be added by name and removed by name or by index.
     /// </summary>
-    [Guid("0ACC4C4E-90A8-4A4F-8BB5-F7F3D191ED80"), ClassInterface((short) 0), TypeLibType((short) 2), ComImport]
+    [Guid("0ACC4C4E-90A8-4A4F-8BB5-F7F3D191ED80"), ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate), ComImport]
     public class ReceteKaydiKilitlemeClass : IReceteKaydiKilitleme, ReceteKaydiKilitleme
     {
         // Methods

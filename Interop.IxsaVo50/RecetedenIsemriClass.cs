@@ -7,7 +7,7 @@ namespace IxsaVo50
     /// <summary>
     /// The selection list comes back as an interface from IsemriSecimListHazirla.
     /// </summary>
-    [ClassInterface((short) 0), TypeLibType((short) 2), Guid("08A269FB-6024-44DB-B2C2-A4CF43FA42C6"), ComImport]
+    [ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate), Guid("08A269FB-6024-44DB-B2C2-A4CF43FA42C6"), ComImport]
     public class RecetedenIsemriClass : IRecetedenIsemri, RecetedenIsemri
     {
         // Methods

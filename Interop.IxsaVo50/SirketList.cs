@@ -6,20 +6,20 @@ namespace IxsaVo50
     /// A list of companies with their branches. SirketInfo[i] and SubeInfo[j] are indexed properties
     /// in the type library; here they are properties of a small type with an indexer.
     /// </summary>
-    [ComImport, Guid("6F0B5D7A-3C1E-4B8A-9F52-1D4E7C0A9B02"), InterfaceType((short) 2)]
+    [ComImport, Guid("6F0B5D7A-3C1E-4B8A-9F52-1D4E7C0A9B02"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface SirketList
     {
         int SirketSayisi { [DispId(0xc9)] get; }
         SirketInfoIndex SirketInfo { [DispId(0xca)] [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 
-    [ComImport, Guid("6F0B5D7A-3C1E-4B8A-9F52-1D4E7C0A9B03"), InterfaceType((short) 2)]
+    [ComImport, Guid("6F0B5D7A-3C1E-4B8A-9F52-1D4E7C0A9B03"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface SirketInfoIndex
     {
         SirketInfo this[int Index] { [DispId(0)] [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 
-    [ComImport, Guid("6F0B5D7A-3C1E-4B8A-9F52-1D4E7C0A9B04"), InterfaceType((short) 2)]
+    [ComImport, Guid("6F0B5D7A-3C1E-4B8A-9F52-1D4E7C0A9B04"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface SirketInfo
     {
         string SirketAdi { [DispId(0xc9)] [return: MarshalAs(UnmanagedType.BStr)] get; }
@@ -30,13 +30,13 @@ namespace IxsaVo50
         SubeInfoIndex SubeInfo { [DispId(0xce)] [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 
-    [ComImport, Guid("6F0B5D7A-3C1E-4B8A-9F52-1D4E7C0A9B05"), InterfaceType((short) 2)]
+    [ComImport, Guid("6F0B5D7A-3C1E-4B8A-9F52-1D4E7C0A9B05"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface SubeInfoIndex
     {
         SubeInfo this[int Index] { [DispId(0)] [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 
-    [ComImport, Guid("6F0B5D7A-3C1E-4B8A-9F52-1D4E7C0A9B06"), InterfaceType((short) 2)]
+    [ComImport, Guid("6F0B5D7A-3C1E-4B8A-9F52-1D4E7C0A9B06"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface SubeInfo
     {
         int SubeKodu { [DispId(0xc9)] get; }
