@@ -179,7 +179,7 @@ namespace IxsaVo.Rest.Dorlevel
                     data64Bit.NetSessionInfoJson = Auth.NetSessionInfo;
 
                     var request = Client.Helper.JSonSerializer<StatementsHeader64BitSavePutRequest>.Serialize(data64Bit);
-                    var response = My64BitServiceHelper.SaveStatmentsHeader(Auth, request, false);                  
+                    var response = My64BitServiceHelper.SaveStatementsHeader(Auth, request, false);                  
 
                     if (response.IsSuccess)
                     {
@@ -251,7 +251,7 @@ namespace IxsaVo.Rest.Dorlevel
 
                     var request = Client.Helper.JSonSerializer<StatementsHeader64BitSavePutRequest>.Serialize(data64Bit);
                     // true marks an update; PostInternal passes false for a create.
-                    var response = My64BitServiceHelper.SaveStatmentsHeader(Auth, request, true);
+                    var response = My64BitServiceHelper.SaveStatementsHeader(Auth, request, true);
 
                     if (response.IsSuccess)
                     {
@@ -313,7 +313,7 @@ namespace IxsaVo.Rest.Dorlevel
                 try
                 {
                     var request = Client.Helper.JSonSerializer<StatementsHeader64BitDeleteRequest>.Serialize(new StatementsHeader64BitDeleteRequest() { NetSessionInfoJson = Auth.NetSessionInfo, Seri_No = param.Seri_No, Dekont_No = param.Dekont_No });
-                    var response = My64BitServiceHelper.DeleteStatmentsHeader(Auth, request);
+                    var response = My64BitServiceHelper.DeleteStatementsHeader(Auth, request);
 
                     if (response.IsSuccess)
                     {

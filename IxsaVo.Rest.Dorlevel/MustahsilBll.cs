@@ -82,7 +82,7 @@ namespace IxsaVo.Rest.Dorlevel
             #endregion
             try
             {
-                mustahsil = ((IKernel)Auth.NKernel).yeniMustahsil(Auth.NSirket);
+                mustahsil = Auth.NKernel.yeniMustahsil(Auth.NSirket);
                 if (UseTrans)
                     mustahsil.TransactSupport = false;
                 ust = mustahsil.Ust();
@@ -121,7 +121,7 @@ namespace IxsaVo.Rest.Dorlevel
             #endregion
             try
             {
-                mustahsil = ((IKernel)Auth.NKernel).yeniMustahsil(Auth.NSirket);
+                mustahsil = Auth.NKernel.yeniMustahsil(Auth.NSirket);
                 if (UseTrans)
                     mustahsil.TransactSupport = false;
                 if (!mustahsil.BelgeOku(Id))
@@ -150,7 +150,7 @@ namespace IxsaVo.Rest.Dorlevel
             try
             {
                 string customerCode = Params.Get("dto");
-                mustahsil = ((IKernel)Auth.NKernel).yeniMustahsil(Auth.NSirket);
+                mustahsil = Auth.NKernel.yeniMustahsil(Auth.NSirket);
                 return new TResult<string>(mustahsil.YeniNumaraAl(customerCode), Query.qpm);
             }
             catch (Exception ex)
@@ -174,7 +174,7 @@ namespace IxsaVo.Rest.Dorlevel
             try
             {
                 ChangeProducerNumberParam param = Params.Get("dto");
-                mustahsil = ((IKernel)Auth.NKernel).yeniMustahsil(Auth.NSirket);
+                mustahsil = Auth.NKernel.yeniMustahsil(Auth.NSirket);
                 if (UseTrans)
                     mustahsil.TransactSupport = false;
                 return new TResult<bool>(mustahsil.NumaraDegistir(param.EskiNumara, param.YeniNumara), Query.qpm);

@@ -43,12 +43,12 @@ namespace IxsaVo.Rest.Dorlevel
 
             string query = Query.qpm.TSql;
             string outQuery = "";
-            bool boolisSelectQuery = true;
+            bool isSelectQuery = true;
             var result = new List<JObject>();
             Conn c = null;
             bool generateSelectQuery = false;
 
-            string strErr = VerifyTSqlQuery(query, ref outQuery, out boolisSelectQuery);
+            string strErr = VerifyTSqlQuery(query, ref outQuery, out isSelectQuery);
 
             if (outQuery.isAssigned() && GetGenerateSelectQueryParam())
             {
@@ -88,7 +88,7 @@ namespace IxsaVo.Rest.Dorlevel
                             jo = new JObject();
                             foreach (DataColumn column in dataTable.Columns)
                             {
-                                jo.Add(column.ColumnName.ToString(), (row[column.ColumnName]).GetValue());
+                                jo.Add(column.ColumnName, (row[column.ColumnName]).GetValue());
                             }
 
                             result.Add(jo);
@@ -147,11 +147,11 @@ namespace IxsaVo.Rest.Dorlevel
             }
 
             string outQuery = "";
-            bool boolisSelectQuery = true;
+            bool isSelectQuery = true;
 
             var result = new List<JObject>();
 
-            string strErr = VerifyTSqlQuery(query, ref outQuery, out boolisSelectQuery);
+            string strErr = VerifyTSqlQuery(query, ref outQuery, out isSelectQuery);
             if (outQuery.isNotAssigned())
                 return new TResult<List<JObject>>(ErrorHelper.ErrorCode.ERROR_QUERY_EXECUTION, new Exception(strErr));
 
@@ -160,9 +160,9 @@ namespace IxsaVo.Rest.Dorlevel
 
             try
             {
-                oNetRS = ((IKernel)Auth.NKernel).yeniNetRS(Auth.NSirket);
+                oNetRS = Auth.NKernel.yeniNetRS(Auth.NSirket);
                 oNetRS.Ac(outQuery);
-                if (boolisSelectQuery)
+                if (isSelectQuery)
                 {
                     JObject obj = null;
                     while (!oNetRS.EOF)
@@ -380,8 +380,8 @@ namespace IxsaVo.Rest.Dorlevel
                 foreach (TSqlParserToken token in tokens)
                 {
 
-                    if (token.TokenType == (TSqlTokenType)140 || token.TokenType == (TSqlTokenType)169 ||
-                        token.TokenType == (TSqlTokenType)71 ||
+                    if (token.TokenType == TSqlTokenType.Select || token.TokenType == TSqlTokenType.Where ||
+                        token.TokenType == TSqlTokenType.From ||
                         !Enum.IsDefined(typeof(QueryWhiteListTokens), (int)token.TokenType))
                     {
                         return "QueryHelper: not allowed in order by clause => " + message;
@@ -410,8 +410,8 @@ namespace IxsaVo.Rest.Dorlevel
 
                 foreach (TSqlParserToken token in tokens)
                 {
-                    if (token.TokenType == (TSqlTokenType)140 || token.TokenType == (TSqlTokenType)169 ||
-                        token.TokenType == (TSqlTokenType)71 ||
+                    if (token.TokenType == TSqlTokenType.Select || token.TokenType == TSqlTokenType.Where ||
+                        token.TokenType == TSqlTokenType.From ||
                         !Enum.IsDefined(typeof(QueryWhiteListTokens), (int)token.TokenType))
                     {
                         return "QueryHelper: not allowed in group by clause => " + message;
@@ -499,9 +499,9 @@ namespace IxsaVo.Rest.Dorlevel
 
         private string AreValidSelectElements(IList<SelectElement> selectElements, string langCode)
         {
-            string errorMesage = null;
+            string errorMessage = null;
 
-            for (int i = 0; i < selectElements.Count && errorMesage == null; i++)
+            for (int i = 0; i < selectElements.Count && errorMessage == null; i++)
             {
                 SelectElement elem = selectElements[i];
 
@@ -510,13 +510,13 @@ namespace IxsaVo.Rest.Dorlevel
                 SelectScalarExpression scalarSelect = elem as SelectScalarExpression;
                 if (scalarSelect == null)
                 {
-                    errorMesage = "errorTSQLParseNotValidSelect";
+                    errorMessage = "errorTSQLParseNotValidSelect";
                     break;
                 }
 
-                errorMesage = IsValidSelectElement(scalarSelect, langCode);
+                errorMessage = IsValidSelectElement(scalarSelect, langCode);
             }
-            return errorMesage;
+            return errorMessage;
         }
 
         private string IsValidSelectElement(SelectScalarExpression scalarSelect, string langCode)

@@ -152,7 +152,7 @@ namespace IxsaVo.Rest.Dorlevel
         #region "Privates"
         private SerbestUSK NewReceipt()
         {
-            var usk = ((IKernel)Auth.NKernel).yeniSerbestUSK(Auth.NSirket);
+            var usk = Auth.NKernel.yeniSerbestUSK(Auth.NSirket);
             if (UseTrans)
                 usk.TransactSupport = false;
             return usk;

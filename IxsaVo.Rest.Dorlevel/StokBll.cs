@@ -33,7 +33,7 @@ namespace IxsaVo.Rest.Dorlevel
             try
             {
                 CheckUserAuths(4, 16, TNXHakTipi.hoListele);
-                var p = GetItemBalanceParam();
+                var withBalance = GetItemBalanceParam();
                 conn = GetConnection();
                 // A filter or sort on the balance needs the derived query, because
                 // CLC_STOKBAKIYESI exists only there. It is aliased STSABIT so that filters and
@@ -42,11 +42,11 @@ namespace IxsaVo.Rest.Dorlevel
                 // example, a row in depot 1 with 10 in and 3 out, plus a depot 0 row with 5 in,
                 // gives 7. An item with no qualifying row gets 0 rather than NULL. Codes starting
                 // with HIZ get CLC_TYPE 2 and all others get 1.
-                if (p)
+                if (withBalance)
                     Query.GenerateSelectQuery(typeof(ItemsPrimInfo), $"(SELECT STSABIT.*,EK.KAYITTARIHI,EK.DUZELTMETARIHI,CASE WHEN " +
-$"STSABIT.STOK_KODU LIKE 'HIZ%' THEN 2 ELSE 1 END CLC_TYPE,{ ((JLogin)Auth).DbType.DBNullValue("B.CLC_STOKBAKIYESI",0)} CLC_STOKBAKIYESI" +
+$"STSABIT.STOK_KODU LIKE 'HIZ%' THEN 2 ELSE 1 END CLC_TYPE,{ Auth.DbType.DBNullValue("B.CLC_STOKBAKIYESI",0)} CLC_STOKBAKIYESI" +
 $" FROM STSABIT LEFT JOIN STSABITEK EK ON (EK.STOK_KODU=STSABIT.STOK_KODU) " +
-$"LEFT JOIN (SELECT STOK_KODU, { ((JLogin)Auth).DbType.DBNullValue("SUM(TOP_GIRIS_MIK - TOP_CIKIS_MIK)",0)} " +
+$"LEFT JOIN (SELECT STOK_KODU, { Auth.DbType.DBNullValue("SUM(TOP_GIRIS_MIK - TOP_CIKIS_MIK)",0)} " +
 $" CLC_STOKBAKIYESI FROM STOKPH WHERE DEPO_KODU > 0 GROUP BY STOK_KODU)" +
 $" B ON (STSABIT.STOK_KODU = B.STOK_KODU)) STSABIT", false);
                 else Query.GenerateSelectQuery(typeof(ItemsPrimInfo), "", true);
@@ -72,7 +72,7 @@ $" B ON (STSABIT.STOK_KODU = B.STOK_KODU)) STSABIT", false);
                             tmp.StokTemelBilgi.ToJson(r);
                             // Only the balance query selects the computed columns, so ToJson2 must
                             // not run on the plain query's rows.
-                            if (p)
+                            if (withBalance)
                                 tmp.StokTemelBilgi.ToJson2(r);
                             // The caller's field list is for ItemsPrimInfo and would not fit the
                             // ItemsSuppInfo query, so it is cleared on the copy.
@@ -111,18 +111,18 @@ $" B ON (STSABIT.STOK_KODU = B.STOK_KODU)) STSABIT", false);
             {
                 Client.Model.IxsaVo.Items data = null;
                 CheckUserAuths(4, 16, TNXHakTipi.hoListele );
-                var p = GetItemBalanceParam();
+                var withBalance = GetItemBalanceParam();
                 conn = GetConnection();
-                if (p)
+                if (withBalance)
                 {
                     // The id is added to the filter and also inside the STOKPH subquery, so only
                     // this item's movements are summed. It is escaped in both places because it is
                     // embedded in a SQL literal.
                     Query.qpm.Filter = Query.qpm.Filter.isAssigned() ? Query.qpm.Filter + $" AND STOK_KODU='{EscapedId()}'" : $" STOK_KODU='{EscapedId()}'";
                     Query.GenerateSelectQuery(typeof(ItemsPrimInfo), $"(SELECT STSABIT.*,EK.KAYITTARIHI,EK.DUZELTMETARIHI,CASE WHEN " +
-$"STSABIT.STOK_KODU LIKE 'HIZ%' THEN 2 ELSE 1 END CLC_TYPE,{ ((JLogin)Auth).DbType.DBNullValue("B.CLC_STOKBAKIYESI",0)} CLC_STOKBAKIYESI" +
+$"STSABIT.STOK_KODU LIKE 'HIZ%' THEN 2 ELSE 1 END CLC_TYPE,{ Auth.DbType.DBNullValue("B.CLC_STOKBAKIYESI",0)} CLC_STOKBAKIYESI" +
 $" FROM STSABIT LEFT JOIN STSABITEK EK ON (EK.STOK_KODU=STSABIT.STOK_KODU) " +
-$"LEFT JOIN (SELECT STOK_KODU, { ((JLogin)Auth).DbType.DBNullValue("SUM(TOP_GIRIS_MIK - TOP_CIKIS_MIK)",0)} " +
+$"LEFT JOIN (SELECT STOK_KODU, { Auth.DbType.DBNullValue("SUM(TOP_GIRIS_MIK - TOP_CIKIS_MIK)",0)} " +
 $" CLC_STOKBAKIYESI FROM STOKPH WHERE STOK_KODU='{EscapedId()}' AND DEPO_KODU > 0 GROUP BY STOK_KODU)" +
 $" B ON (STSABIT.STOK_KODU = B.STOK_KODU)) STSABIT",false);
                 } else Query.GenerateSingleQuery(typeof(ItemsPrimInfo), Id);
@@ -138,7 +138,7 @@ $" B ON (STSABIT.STOK_KODU = B.STOK_KODU)) STSABIT",false);
                         data = new Client.Model.IxsaVo.Items();
                         data.StokTemelBilgi = new ItemsPrimInfo();
                         data.StokTemelBilgi.ToJson(r);
-                        if (p)
+                        if (withBalance)
                             data.StokTemelBilgi.ToJson2(r);
                         cqm.qpm.Fields = new List<string>();
                         using (var dt2 = conn.ReadDataAsDT(cqm.GenerateSingleQuery(typeof(ItemsSuppInfo), data.StokTemelBilgi.Stok_Kodu)))
@@ -170,7 +170,7 @@ $" B ON (STSABIT.STOK_KODU = B.STOK_KODU)) STSABIT",false);
             #endregion
             try
             {
-                stok = ((IKernel)Auth.NKernel).yeniStok(Auth.NSirket);
+                stok = Auth.NKernel.yeniStok(Auth.NSirket);
                 // Whenever UseTrans is set, every write path in these classes switches the COM
                 // object's TransactSupport off.
                 if (UseTrans)
@@ -223,7 +223,7 @@ $" B ON (STSABIT.STOK_KODU = B.STOK_KODU)) STSABIT",false);
             
             try
             {
-                stok = ((IKernel)Auth.NKernel).yeniStok(Auth.NSirket);
+                stok = Auth.NKernel.yeniStok(Auth.NSirket);
                 if (UseTrans)
                     stok.TransactSupport = false;
                 // otAc opens the set for the filter and returns false when nothing matches. In
@@ -267,7 +267,7 @@ $" B ON (STSABIT.STOK_KODU = B.STOK_KODU)) STSABIT",false);
             #endregion
             try
             {
-                stok = ((IKernel)Auth.NKernel).yeniStok(Auth.NSirket);
+                stok = Auth.NKernel.yeniStok(Auth.NSirket);
                 if (UseTrans)
                     stok.TransactSupport = false;
                 // The record must be opened and positioned on the first match before kayitSil acts
@@ -309,7 +309,6 @@ $" B ON (STSABIT.STOK_KODU = B.STOK_KODU)) STSABIT",false);
                     if (ds.Tables.Count > 1)
                     {
                         var dt = ds.Tables[1];
-                        var cqm = Query.Copy();
                         ItemsPrimInfo tmp = null;
                         foreach (DataRow r in dt.Rows)
                         {

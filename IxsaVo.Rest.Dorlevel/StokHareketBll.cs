@@ -71,7 +71,7 @@ namespace IxsaVo.Rest.Dorlevel
             #endregion
             try
             {
-                strHar = ((IKernel)Auth.NKernel).yeniStokHareket(Auth.NSirket);
+                strHar = Auth.NKernel.yeniStokHareket(Auth.NSirket);
                 // The key is numeric, so it goes into the filter without quoting.
                 if (strHar.kayitOku(TOkumaTipi.otAc,$"INCKEYNO={GetIncKeyNo()}"))
                 {
@@ -103,7 +103,7 @@ namespace IxsaVo.Rest.Dorlevel
             #endregion
             try
             {
-                strHar =((IKernel)Auth.NKernel).yeniStokHareket(Auth.NSirket);
+                strHar = Auth.NKernel.yeniStokHareket(Auth.NSirket);
                 if (UseTrans)
                     strHar.TransactSupport = false;
                 Data.ToCom(ref strHar);
@@ -131,7 +131,7 @@ namespace IxsaVo.Rest.Dorlevel
             #endregion
             try
             {
-                strHar = ((IKernel)Auth.NKernel).yeniStokHareket(Auth.NSirket);
+                strHar = Auth.NKernel.yeniStokHareket(Auth.NSirket);
                 if (UseTrans)
                     strHar.TransactSupport = false;
                 // Only an existing movement is edited. Otherwise IsSuccessful is false and nothing
@@ -166,7 +166,7 @@ namespace IxsaVo.Rest.Dorlevel
             #endregion
             try
             {
-                strHar = ((IKernel)Auth.NKernel).yeniStokHareket(Auth.NSirket);
+                strHar = Auth.NKernel.yeniStokHareket(Auth.NSirket);
                 if (UseTrans)
                     strHar.TransactSupport = false;
                 // Deletion happens only when the key matches. Otherwise IsSuccessful is false.

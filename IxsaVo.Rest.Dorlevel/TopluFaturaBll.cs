@@ -30,7 +30,7 @@ namespace IxsaVo.Rest.Dorlevel
             {
                 // The invoice type is fixed when the object is created, so it comes from Data
                 // before the other options are applied.
-                topluF = ((IKernel)Auth.NKernel).yeniTopluFatura(Auth.NSirket, (TFaturaTip)Data.FaturaTip);
+                topluF = Auth.NKernel.yeniTopluFatura(Auth.NSirket, (TFaturaTip)Data.FaturaTip);
                 Data.ToCom(ref topluF);
                 topluF.IrsaliyeleriFaturalastir();
                 // A fresh result object is returned, with its list created before ToJson fills it

@@ -63,7 +63,7 @@ namespace IxsaVo.Rest.Dorlevel
             #endregion
             try
             {
-                wft = ((IKernel)Auth.NKernel).yeniWFTObject(Auth.NSirket);
+                wft = Auth.NKernel.yeniWFTObject(Auth.NSirket);
                 if (UseTrans)
                     wft.TransactSupport = false;
                 Data.ToCom(ref wft);

@@ -12,12 +12,12 @@ namespace IxsaVo.Rest.Core.Helper
     /// </summary>
     public static class My64BitServiceHelper
     {
-        public static My64BitServiceResponse SaveStatmentsHeader(JLogin auth, string requestJson, bool isUpdate)
+        public static My64BitServiceResponse SaveStatementsHeader(JLogin auth, string requestJson, bool isUpdate)
         {
             return Post(auth, "StatementsHeader/Save?isUpdate=" + isUpdate, requestJson);
         }
 
-        public static My64BitServiceResponse DeleteStatmentsHeader(JLogin auth, string requestJson)
+        public static My64BitServiceResponse DeleteStatementsHeader(JLogin auth, string requestJson)
         {
             return Post(auth, "StatementsHeader/Delete", requestJson);
         }
