@@ -1,11 +1,11 @@
 #!/usr/bin/env bash
 # Stand-in for the ERP's database server (SQL Server): a fresh PostgreSQL cluster in a temporary folder,
-# listening on 127.0.0.1 at the DbPort of 005's Data/ServiceParam.json, with role erp (password erp) and one
+# listening on 127.0.0.1 at the DbPort of IxsaVo.Rest.Service's Data/ServiceParam.json, with role erp (password erp) and one
 # database per company of the ERP stand-in, each loaded from schema.sql and seed.sql, and the e-invoice
 # database EFATURA (efatura.sql).
 set -euo pipefail
 here="$(cd "$(dirname "$0")" && pwd)"
-port=$(python3 -c "import json,sys; print(json.load(open(sys.argv[1]))['DbPort'])" "$here/../../005_IxsaVoRestService/src/Data/ServiceParam.json")
+port=$(python3 -c "import json,sys; print(json.load(open(sys.argv[1]))['DbPort'])" "$here/../../IxsaVo.Rest.Service/Data/ServiceParam.json")
 bin=$(dirname "$(ls /usr/lib/postgresql/*/bin/pg_ctl | sort -V | tail -1)")
 data="${TMPDIR:-/tmp}/ixsavo-pg"
 as_owner() { if [ "$(id -u)" = 0 ]; then runuser -u postgres -- "$@"; else "$@"; fi; }
