@@ -190,7 +190,7 @@ namespace IxsaVo.Rest.Service.Controllers
                     // wait expires or when the work item itself fails, and the catch below turns
                     // either case into an internal server error. Because the lock is held during
                     // the wait, a slow report delays every queued caller.
-                    HttpResponseMessage response = (HttpResponseMessage)((IWorkItemResult<object>)ThreadPoolManager.Self.QueueWorkItem(ExecuteReportInternall, param, authParam, false)).GetResult(Constant.TimeoutForThreadsAsMilliSeconds, false);
+                    HttpResponseMessage response = (HttpResponseMessage)((IWorkItemResult<object>)ThreadPoolManager.Self.QueueWorkItem(ExecuteReportInternal, param, authParam, false)).GetResult(Constant.TimeoutForThreadsAsMilliSeconds, false);
 
                     return response;
                 }
@@ -216,7 +216,7 @@ namespace IxsaVo.Rest.Service.Controllers
         /// controller's Request to build the response, which works because the callback is an
         /// instance method bound to the controller that queued it.
         /// </summary>
-        private object ExecuteReportInternall(object taskParameters)
+        private object ExecuteReportInternal(object taskParameters)
         {
             TaskParams dtoParam = taskParameters as TaskParams;
             if (dtoParam.isAssigned())
@@ -269,7 +269,7 @@ namespace IxsaVo.Rest.Service.Controllers
 
                 // The pool runs the analysis, but the HTTP call stays synchronous: this thread
                 // waits until the analysis finishes or the timeout is reached.
-                HttpResponseMessage response = (HttpResponseMessage)((IWorkItemResult<object>)ThreadPoolManager.Self.QueueWorkItem(ExecuteOpenRecipeAnalysisInternall, param, authParam, false)).GetResult(Constant.TimeoutForThreadsAsMilliSeconds, false);
+                HttpResponseMessage response = (HttpResponseMessage)((IWorkItemResult<object>)ThreadPoolManager.Self.QueueWorkItem(ExecuteOpenRecipeAnalysisInternal, param, authParam, false)).GetResult(Constant.TimeoutForThreadsAsMilliSeconds, false);
 
                 return response;
             }
@@ -286,7 +286,7 @@ namespace IxsaVo.Rest.Service.Controllers
         /// Pool callback for ExecuteOpenRecipeAnalysis. It returns KernelSirketBll's
         /// TResult&lt;bool&gt; wrapped in a 200 response.
         /// </summary>
-        private object ExecuteOpenRecipeAnalysisInternall(object taskParameters)
+        private object ExecuteOpenRecipeAnalysisInternal(object taskParameters)
         {
             TaskParams dtoParam = taskParameters as TaskParams;
             if (dtoParam.isAssigned())
@@ -333,7 +333,7 @@ namespace IxsaVo.Rest.Service.Controllers
 
                 // Waits on the pool result like the other operations; a timeout becomes a 500 from
                 // the catch below.
-                HttpResponseMessage response = (HttpResponseMessage)((IWorkItemResult<object>)ThreadPoolManager.Self.QueueWorkItem(BringBalanceInternall, param, authParam, false)).GetResult(Constant.TimeoutForThreadsAsMilliSeconds, false);
+                HttpResponseMessage response = (HttpResponseMessage)((IWorkItemResult<object>)ThreadPoolManager.Self.QueueWorkItem(BringBalanceInternal, param, authParam, false)).GetResult(Constant.TimeoutForThreadsAsMilliSeconds, false);
 
                 return response;
             }
@@ -347,7 +347,7 @@ namespace IxsaVo.Rest.Service.Controllers
         /// Pool callback that turns KernelSirketBll.BringBalance into a 200 response carrying a
         /// TResult&lt;int&gt;.
         /// </summary>
-        private object BringBalanceInternall(object taskParameters)
+        private object BringBalanceInternal(object taskParameters)
         {
             TaskParams dtoParam = taskParameters as TaskParams;
             if (dtoParam.isAssigned())
@@ -392,7 +392,7 @@ namespace IxsaVo.Rest.Service.Controllers
                 param.Add("dto", restParam);
                 JLogin authParam = param.Get("auth") as JLogin;
 
-                HttpResponseMessage response = (HttpResponseMessage)((IWorkItemResult<object>)ThreadPoolManager.Self.QueueWorkItem(ArpsMovementControlInternall, param, authParam, false)).GetResult(Constant.TimeoutForThreadsAsMilliSeconds, false);
+                HttpResponseMessage response = (HttpResponseMessage)((IWorkItemResult<object>)ThreadPoolManager.Self.QueueWorkItem(ArpsMovementControlInternal, param, authParam, false)).GetResult(Constant.TimeoutForThreadsAsMilliSeconds, false);
 
                 return response;
             }
@@ -406,7 +406,7 @@ namespace IxsaVo.Rest.Service.Controllers
         /// Pool callback for ArpsMovementControl; the check's outcome is returned as
         /// TResult&lt;bool&gt;.
         /// </summary>
-        private object ArpsMovementControlInternall(object taskParameters)
+        private object ArpsMovementControlInternal(object taskParameters)
         {
             TaskParams dtoParam = taskParameters as TaskParams;
             if (dtoParam.isAssigned())
@@ -453,7 +453,7 @@ namespace IxsaVo.Rest.Service.Controllers
 
                 // A timeout in GetResult only ends the wait. Nothing here cancels the queued work
                 // item, so a code change can still complete after the client has received a 500.
-                HttpResponseMessage response = (HttpResponseMessage)((IWorkItemResult<object>)ThreadPoolManager.Self.QueueWorkItem(ChangeArpsCodeInternall, param, authParam, false)).GetResult(Constant.TimeoutForThreadsAsMilliSeconds, false);
+                HttpResponseMessage response = (HttpResponseMessage)((IWorkItemResult<object>)ThreadPoolManager.Self.QueueWorkItem(ChangeArpsCodeInternal, param, authParam, false)).GetResult(Constant.TimeoutForThreadsAsMilliSeconds, false);
 
                 return response;
             }
@@ -468,7 +468,7 @@ namespace IxsaVo.Rest.Service.Controllers
         /// 200 with TResult&lt;bool&gt; for both result and exception, and 500 only without
         /// TaskParams.
         /// </summary>
-        private object ChangeArpsCodeInternall(object taskParameters)
+        private object ChangeArpsCodeInternal(object taskParameters)
         {
             TaskParams dtoParam = taskParameters as TaskParams;
             if (dtoParam.isAssigned())
@@ -515,7 +515,7 @@ namespace IxsaVo.Rest.Service.Controllers
 
                 // The client waits for the send to complete, or for the timeout to expire, before
                 // it gets any response.
-                HttpResponseMessage response = (HttpResponseMessage)((IWorkItemResult<object>)ThreadPoolManager.Self.QueueWorkItem(SendEmailInternall, param, authParam, false)).GetResult(Constant.TimeoutForThreadsAsMilliSeconds, false);
+                HttpResponseMessage response = (HttpResponseMessage)((IWorkItemResult<object>)ThreadPoolManager.Self.QueueWorkItem(SendEmailInternal, param, authParam, false)).GetResult(Constant.TimeoutForThreadsAsMilliSeconds, false);
 
                 return response;
             }
@@ -529,7 +529,7 @@ namespace IxsaVo.Rest.Service.Controllers
         /// Pool callback for SendEmail. Failures while sending come back as 200 with
         /// ErrorCode.Exception, not as a server error.
         /// </summary>
-        private object SendEmailInternall(object taskParameters)
+        private object SendEmailInternal(object taskParameters)
         {
             TaskParams dtoParam = taskParameters as TaskParams;
             if (dtoParam.isAssigned())
@@ -573,7 +573,7 @@ namespace IxsaVo.Rest.Service.Controllers
 
                 // Like the other mutating operations, this has no lock, so two concurrent requests
                 // against the same slip are not ordered by this controller.
-                HttpResponseMessage response = (HttpResponseMessage)((IWorkItemResult<object>)ThreadPoolManager.Self.QueueWorkItem(ChangeItemSlipNumberInternall, param, authParam, false)).GetResult(Constant.TimeoutForThreadsAsMilliSeconds, false);
+                HttpResponseMessage response = (HttpResponseMessage)((IWorkItemResult<object>)ThreadPoolManager.Self.QueueWorkItem(ChangeItemSlipNumberInternal, param, authParam, false)).GetResult(Constant.TimeoutForThreadsAsMilliSeconds, false);
 
                 return response;
             }
@@ -587,7 +587,7 @@ namespace IxsaVo.Rest.Service.Controllers
         /// Pool callback for ChangeItemSlipNumber, mapping the KernelSirketBll result to a 200
         /// response.
         /// </summary>
-        private object ChangeItemSlipNumberInternall(object taskParameters)
+        private object ChangeItemSlipNumberInternal(object taskParameters)
         {
             TaskParams dtoParam = taskParameters as TaskParams;
             if (dtoParam.isAssigned())
@@ -631,7 +631,7 @@ namespace IxsaVo.Rest.Service.Controllers
                 JLogin authParam = param.Get("auth") as JLogin;
 
                 // Waits on the pool for the rendered draft for at most the shared timeout.
-                HttpResponseMessage response = (HttpResponseMessage)((IWorkItemResult<object>)ThreadPoolManager.Self.QueueWorkItem(ExecuteVisualReportDraftInternall, param, authParam, false)).GetResult(Constant.TimeoutForThreadsAsMilliSeconds, false);
+                HttpResponseMessage response = (HttpResponseMessage)((IWorkItemResult<object>)ThreadPoolManager.Self.QueueWorkItem(ExecuteVisualReportDraftInternal, param, authParam, false)).GetResult(Constant.TimeoutForThreadsAsMilliSeconds, false);
 
                 return response;
             }
@@ -645,7 +645,7 @@ namespace IxsaVo.Rest.Service.Controllers
         /// Pool callback for ExecuteVisualReportDraft. Unlike ExecuteReport's byte array, its
         /// result is a string in TResult&lt;string&gt;.
         /// </summary>
-        private object ExecuteVisualReportDraftInternall(object taskParameters)
+        private object ExecuteVisualReportDraftInternal(object taskParameters)
         {
             TaskParams dtoParam = taskParameters as TaskParams;
             if (dtoParam.isAssigned())
@@ -688,7 +688,7 @@ namespace IxsaVo.Rest.Service.Controllers
 
                 // Queued and awaited like the other operations, even though there is no request
                 // body.
-                HttpResponseMessage response = (HttpResponseMessage)((IWorkItemResult<object>)ThreadPoolManager.Self.QueueWorkItem(RecipeStockLinkCreateInternall, param, authParam, false)).GetResult(Constant.TimeoutForThreadsAsMilliSeconds, false);
+                HttpResponseMessage response = (HttpResponseMessage)((IWorkItemResult<object>)ThreadPoolManager.Self.QueueWorkItem(RecipeStockLinkCreateInternal, param, authParam, false)).GetResult(Constant.TimeoutForThreadsAsMilliSeconds, false);
 
                 return response;
             }
@@ -702,7 +702,7 @@ namespace IxsaVo.Rest.Service.Controllers
         /// Pool callback for RecipeStockLinkCreate, returning TResult&lt;bool&gt; in a 200
         /// response.
         /// </summary>
-        private object RecipeStockLinkCreateInternall(object taskParameters)
+        private object RecipeStockLinkCreateInternal(object taskParameters)
         {
             TaskParams dtoParam = taskParameters as TaskParams;
             if (dtoParam.isAssigned())
@@ -748,7 +748,7 @@ namespace IxsaVo.Rest.Service.Controllers
 
 
                 // Blocks until the stock movement check finishes or the shared timeout expires.
-                HttpResponseMessage response = (HttpResponseMessage)((IWorkItemResult<object>)ThreadPoolManager.Self.QueueWorkItem(StockMotionCheckInternall, param, authParam, false)).GetResult(Constant.TimeoutForThreadsAsMilliSeconds, false);
+                HttpResponseMessage response = (HttpResponseMessage)((IWorkItemResult<object>)ThreadPoolManager.Self.QueueWorkItem(StockMotionCheckInternal, param, authParam, false)).GetResult(Constant.TimeoutForThreadsAsMilliSeconds, false);
 
                 return response;
             }
@@ -762,7 +762,7 @@ namespace IxsaVo.Rest.Service.Controllers
         /// Pool callback for StockMotionCheck, with the usual mapping: a result or exception
         /// becomes 200 with TResult&lt;bool&gt;, and a missing TaskParams becomes 500.
         /// </summary>
-        private object StockMotionCheckInternall(object taskParameters)
+        private object StockMotionCheckInternal(object taskParameters)
         {
             TaskParams dtoParam = taskParameters as TaskParams;
             if (dtoParam.isAssigned())
@@ -809,7 +809,7 @@ namespace IxsaVo.Rest.Service.Controllers
 
                 // As with ChangeArpsCode, a timeout ends only the wait; the stock code change
                 // itself may still finish on the pool thread.
-                HttpResponseMessage response = (HttpResponseMessage)((IWorkItemResult<object>)ThreadPoolManager.Self.QueueWorkItem(StockCodeChangeInternall, param, authParam, false)).GetResult(Constant.TimeoutForThreadsAsMilliSeconds, false);
+                HttpResponseMessage response = (HttpResponseMessage)((IWorkItemResult<object>)ThreadPoolManager.Self.QueueWorkItem(StockCodeChangeInternal, param, authParam, false)).GetResult(Constant.TimeoutForThreadsAsMilliSeconds, false);
 
                 return response;
             }
@@ -823,7 +823,7 @@ namespace IxsaVo.Rest.Service.Controllers
         /// Pool callback for StockCodeChange; the business outcome comes back only inside the
         /// TResult&lt;bool&gt;.
         /// </summary>
-        private object StockCodeChangeInternall(object taskParameters)
+        private object StockCodeChangeInternal(object taskParameters)
         {
             TaskParams dtoParam = taskParameters as TaskParams;
             if (dtoParam.isAssigned())
@@ -865,9 +865,7 @@ namespace IxsaVo.Rest.Service.Controllers
                 param.Add("dto", restParam);
                 JLogin authParam = param.Get("auth") as JLogin;
 
-                // The callback passed here is JournalCheckınternall, spelled exactly as the
-                // private method below.
-                HttpResponseMessage response = (HttpResponseMessage)((IWorkItemResult<object>)ThreadPoolManager.Self.QueueWorkItem(JournalCheckınternall, param, authParam, false)).GetResult(Constant.TimeoutForThreadsAsMilliSeconds, false);
+                HttpResponseMessage response = (HttpResponseMessage)((IWorkItemResult<object>)ThreadPoolManager.Self.QueueWorkItem(JournalCheckInternal, param, authParam, false)).GetResult(Constant.TimeoutForThreadsAsMilliSeconds, false);
 
                 return response;
             }
@@ -881,7 +879,7 @@ namespace IxsaVo.Rest.Service.Controllers
         /// Pool callback for JournalCheck, turning KernelSirketBll's TResult&lt;bool&gt; into a 200
         /// response.
         /// </summary>
-        private object JournalCheckınternall(object taskParameters)
+        private object JournalCheckInternal(object taskParameters)
         {
             TaskParams dtoParam = taskParameters as TaskParams;
             if (dtoParam.isAssigned())
@@ -926,7 +924,7 @@ namespace IxsaVo.Rest.Service.Controllers
 
                 // Waits for the exchange-difference run like the other operations. A timeout
                 // produces a 500 response while the queued item is left running.
-                HttpResponseMessage response = (HttpResponseMessage)((IWorkItemResult<object>)ThreadPoolManager.Self.QueueWorkItem(ArpsBalanceExchangeDiffInternall, param, authParam, false)).GetResult(Constant.TimeoutForThreadsAsMilliSeconds, false);
+                HttpResponseMessage response = (HttpResponseMessage)((IWorkItemResult<object>)ThreadPoolManager.Self.QueueWorkItem(ArpsBalanceExchangeDiffInternal, param, authParam, false)).GetResult(Constant.TimeoutForThreadsAsMilliSeconds, false);
 
                 return response;
             }
@@ -940,7 +938,7 @@ namespace IxsaVo.Rest.Service.Controllers
         /// Pool callback for ArpsBalanceExchangeDiff; any exception is returned inside
         /// TResult&lt;bool&gt; with status 200.
         /// </summary>
-        private object ArpsBalanceExchangeDiffInternall(object taskParameters)
+        private object ArpsBalanceExchangeDiffInternal(object taskParameters)
         {
             TaskParams dtoParam = taskParameters as TaskParams;
 
@@ -987,7 +985,7 @@ namespace IxsaVo.Rest.Service.Controllers
 
                 // The transfer runs on the pool while this thread waits, bounded by
                 // Constant.TimeoutForThreadsAsMilliSeconds.
-                HttpResponseMessage response = (HttpResponseMessage)((IWorkItemResult<object>)ThreadPoolManager.Self.QueueWorkItem(MontlyVoucherTransferInternall, param, authParam, false)).GetResult(Constant.TimeoutForThreadsAsMilliSeconds, false);
+                HttpResponseMessage response = (HttpResponseMessage)((IWorkItemResult<object>)ThreadPoolManager.Self.QueueWorkItem(MontlyVoucherTransferInternal, param, authParam, false)).GetResult(Constant.TimeoutForThreadsAsMilliSeconds, false);
 
                 return response;
             }
@@ -1001,7 +999,7 @@ namespace IxsaVo.Rest.Service.Controllers
         /// Pool callback for MontlyVoucherTransfer, with the same response mapping as the other
         /// callbacks.
         /// </summary>
-        private object MontlyVoucherTransferInternall(object taskParameters)
+        private object MontlyVoucherTransferInternal(object taskParameters)
         {
             TaskParams dtoParam = taskParameters as TaskParams;
             if (dtoParam.isAssigned())
@@ -1043,7 +1041,7 @@ namespace IxsaVo.Rest.Service.Controllers
                 param.Add("dto", restParam);
                 JLogin authParam = param.Get("auth") as JLogin;
 
-                HttpResponseMessage response = (HttpResponseMessage)((IWorkItemResult<object>)ThreadPoolManager.Self.QueueWorkItem(AccountTransferInternall, param, authParam, false)).GetResult(Constant.TimeoutForThreadsAsMilliSeconds, false);
+                HttpResponseMessage response = (HttpResponseMessage)((IWorkItemResult<object>)ThreadPoolManager.Self.QueueWorkItem(AccountTransferInternal, param, authParam, false)).GetResult(Constant.TimeoutForThreadsAsMilliSeconds, false);
 
                 return response;
             }
@@ -1057,7 +1055,7 @@ namespace IxsaVo.Rest.Service.Controllers
         /// Pool callback for AccountTransfer; its result is sent back as TResult&lt;bool&gt; with
         /// status 200.
         /// </summary>
-        private object AccountTransferInternall(object taskParameters)
+        private object AccountTransferInternal(object taskParameters)
         {
             TaskParams dtoParam = taskParameters as TaskParams;
             if (dtoParam.isAssigned())
@@ -1100,8 +1098,6 @@ namespace IxsaVo.Rest.Service.Controllers
                 param.Add("dto", restParam);
                 JLogin authParam = param.Get("auth") as JLogin;
 
-                // The callback here is named SetModuleProcessTypeInternal, with a single l, unlike
-                // the earlier Internall callbacks.
                 HttpResponseMessage response = (HttpResponseMessage)((IWorkItemResult<object>)ThreadPoolManager.Self.QueueWorkItem(SetModuleProcessTypeInternal, param, authParam, false)).GetResult(Constant.TimeoutForThreadsAsMilliSeconds, false);
 
                 return response;

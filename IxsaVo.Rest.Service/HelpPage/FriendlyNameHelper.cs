@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace IxsaVo.Rest.Service.HelpPage
 {
-    public static class FrindlyNameHelper
+    public static class FriendlyNameHelper
     {
         public static string GetFriendlyName(string key)
         {
