@@ -16,8 +16,6 @@ namespace IxsaVo.Rest.Service.Config
 
         public static void Register(HttpConfiguration configuration)
         {
-			var thisAssembly = typeof(SwaggerConfig).Assembly;
-
             configuration.EnableSwagger(c => SwaggerDocsConfig = c);
 
             foreach (var swVersion in SwaggerVersions)

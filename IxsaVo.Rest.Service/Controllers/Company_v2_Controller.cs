@@ -190,7 +190,7 @@ namespace IxsaVo.Rest.Service.Controllers
                     // wait expires or when the work item itself fails, and the catch below turns
                     // either case into an internal server error. Because the lock is held during
                     // the wait, a slow report delays every queued caller.
-                    HttpResponseMessage response = (HttpResponseMessage)((IWorkItemResult<object>)ThreadPoolManager.Self.QueueWorkItem(ExecuteReportInternal, param, authParam, false)).GetResult(Constant.TimeoutForThreadsAsMilliSeconds, false);
+                    HttpResponseMessage response = (HttpResponseMessage)ThreadPoolManager.Self.QueueWorkItem(ExecuteReportInternal, param, authParam, false).GetResult(Constant.TimeoutForThreadsAsMilliSeconds, false);
 
                     return response;
                 }
@@ -269,7 +269,7 @@ namespace IxsaVo.Rest.Service.Controllers
 
                 // The pool runs the analysis, but the HTTP call stays synchronous: this thread
                 // waits until the analysis finishes or the timeout is reached.
-                HttpResponseMessage response = (HttpResponseMessage)((IWorkItemResult<object>)ThreadPoolManager.Self.QueueWorkItem(ExecuteOpenRecipeAnalysisInternal, param, authParam, false)).GetResult(Constant.TimeoutForThreadsAsMilliSeconds, false);
+                HttpResponseMessage response = (HttpResponseMessage)ThreadPoolManager.Self.QueueWorkItem(ExecuteOpenRecipeAnalysisInternal, param, authParam, false).GetResult(Constant.TimeoutForThreadsAsMilliSeconds, false);
 
                 return response;
             }
@@ -333,7 +333,7 @@ namespace IxsaVo.Rest.Service.Controllers
 
                 // Waits on the pool result like the other operations; a timeout becomes a 500 from
                 // the catch below.
-                HttpResponseMessage response = (HttpResponseMessage)((IWorkItemResult<object>)ThreadPoolManager.Self.QueueWorkItem(BringBalanceInternal, param, authParam, false)).GetResult(Constant.TimeoutForThreadsAsMilliSeconds, false);
+                HttpResponseMessage response = (HttpResponseMessage)ThreadPoolManager.Self.QueueWorkItem(BringBalanceInternal, param, authParam, false).GetResult(Constant.TimeoutForThreadsAsMilliSeconds, false);
 
                 return response;
             }
@@ -392,7 +392,7 @@ namespace IxsaVo.Rest.Service.Controllers
                 param.Add("dto", restParam);
                 JLogin authParam = param.Get("auth") as JLogin;
 
-                HttpResponseMessage response = (HttpResponseMessage)((IWorkItemResult<object>)ThreadPoolManager.Self.QueueWorkItem(ArpsMovementControlInternal, param, authParam, false)).GetResult(Constant.TimeoutForThreadsAsMilliSeconds, false);
+                HttpResponseMessage response = (HttpResponseMessage)ThreadPoolManager.Self.QueueWorkItem(ArpsMovementControlInternal, param, authParam, false).GetResult(Constant.TimeoutForThreadsAsMilliSeconds, false);
 
                 return response;
             }
@@ -453,7 +453,7 @@ namespace IxsaVo.Rest.Service.Controllers
 
                 // A timeout in GetResult only ends the wait. Nothing here cancels the queued work
                 // item, so a code change can still complete after the client has received a 500.
-                HttpResponseMessage response = (HttpResponseMessage)((IWorkItemResult<object>)ThreadPoolManager.Self.QueueWorkItem(ChangeArpsCodeInternal, param, authParam, false)).GetResult(Constant.TimeoutForThreadsAsMilliSeconds, false);
+                HttpResponseMessage response = (HttpResponseMessage)ThreadPoolManager.Self.QueueWorkItem(ChangeArpsCodeInternal, param, authParam, false).GetResult(Constant.TimeoutForThreadsAsMilliSeconds, false);
 
                 return response;
             }
@@ -515,7 +515,7 @@ namespace IxsaVo.Rest.Service.Controllers
 
                 // The client waits for the send to complete, or for the timeout to expire, before
                 // it gets any response.
-                HttpResponseMessage response = (HttpResponseMessage)((IWorkItemResult<object>)ThreadPoolManager.Self.QueueWorkItem(SendEmailInternal, param, authParam, false)).GetResult(Constant.TimeoutForThreadsAsMilliSeconds, false);
+                HttpResponseMessage response = (HttpResponseMessage)ThreadPoolManager.Self.QueueWorkItem(SendEmailInternal, param, authParam, false).GetResult(Constant.TimeoutForThreadsAsMilliSeconds, false);
 
                 return response;
             }
@@ -573,7 +573,7 @@ namespace IxsaVo.Rest.Service.Controllers
 
                 // Like the other mutating operations, this has no lock, so two concurrent requests
                 // against the same slip are not ordered by this controller.
-                HttpResponseMessage response = (HttpResponseMessage)((IWorkItemResult<object>)ThreadPoolManager.Self.QueueWorkItem(ChangeItemSlipNumberInternal, param, authParam, false)).GetResult(Constant.TimeoutForThreadsAsMilliSeconds, false);
+                HttpResponseMessage response = (HttpResponseMessage)ThreadPoolManager.Self.QueueWorkItem(ChangeItemSlipNumberInternal, param, authParam, false).GetResult(Constant.TimeoutForThreadsAsMilliSeconds, false);
 
                 return response;
             }
@@ -631,7 +631,7 @@ namespace IxsaVo.Rest.Service.Controllers
                 JLogin authParam = param.Get("auth") as JLogin;
 
                 // Waits on the pool for the rendered draft for at most the shared timeout.
-                HttpResponseMessage response = (HttpResponseMessage)((IWorkItemResult<object>)ThreadPoolManager.Self.QueueWorkItem(ExecuteVisualReportDraftInternal, param, authParam, false)).GetResult(Constant.TimeoutForThreadsAsMilliSeconds, false);
+                HttpResponseMessage response = (HttpResponseMessage)ThreadPoolManager.Self.QueueWorkItem(ExecuteVisualReportDraftInternal, param, authParam, false).GetResult(Constant.TimeoutForThreadsAsMilliSeconds, false);
 
                 return response;
             }
@@ -688,7 +688,7 @@ namespace IxsaVo.Rest.Service.Controllers
 
                 // Queued and awaited like the other operations, even though there is no request
                 // body.
-                HttpResponseMessage response = (HttpResponseMessage)((IWorkItemResult<object>)ThreadPoolManager.Self.QueueWorkItem(RecipeStockLinkCreateInternal, param, authParam, false)).GetResult(Constant.TimeoutForThreadsAsMilliSeconds, false);
+                HttpResponseMessage response = (HttpResponseMessage)ThreadPoolManager.Self.QueueWorkItem(RecipeStockLinkCreateInternal, param, authParam, false).GetResult(Constant.TimeoutForThreadsAsMilliSeconds, false);
 
                 return response;
             }
@@ -748,7 +748,7 @@ namespace IxsaVo.Rest.Service.Controllers
 
 
                 // Blocks until the stock movement check finishes or the shared timeout expires.
-                HttpResponseMessage response = (HttpResponseMessage)((IWorkItemResult<object>)ThreadPoolManager.Self.QueueWorkItem(StockMotionCheckInternal, param, authParam, false)).GetResult(Constant.TimeoutForThreadsAsMilliSeconds, false);
+                HttpResponseMessage response = (HttpResponseMessage)ThreadPoolManager.Self.QueueWorkItem(StockMotionCheckInternal, param, authParam, false).GetResult(Constant.TimeoutForThreadsAsMilliSeconds, false);
 
                 return response;
             }
@@ -809,7 +809,7 @@ namespace IxsaVo.Rest.Service.Controllers
 
                 // As with ChangeArpsCode, a timeout ends only the wait; the stock code change
                 // itself may still finish on the pool thread.
-                HttpResponseMessage response = (HttpResponseMessage)((IWorkItemResult<object>)ThreadPoolManager.Self.QueueWorkItem(StockCodeChangeInternal, param, authParam, false)).GetResult(Constant.TimeoutForThreadsAsMilliSeconds, false);
+                HttpResponseMessage response = (HttpResponseMessage)ThreadPoolManager.Self.QueueWorkItem(StockCodeChangeInternal, param, authParam, false).GetResult(Constant.TimeoutForThreadsAsMilliSeconds, false);
 
                 return response;
             }
@@ -865,7 +865,7 @@ namespace IxsaVo.Rest.Service.Controllers
                 param.Add("dto", restParam);
                 JLogin authParam = param.Get("auth") as JLogin;
 
-                HttpResponseMessage response = (HttpResponseMessage)((IWorkItemResult<object>)ThreadPoolManager.Self.QueueWorkItem(JournalCheckInternal, param, authParam, false)).GetResult(Constant.TimeoutForThreadsAsMilliSeconds, false);
+                HttpResponseMessage response = (HttpResponseMessage)ThreadPoolManager.Self.QueueWorkItem(JournalCheckInternal, param, authParam, false).GetResult(Constant.TimeoutForThreadsAsMilliSeconds, false);
 
                 return response;
             }
@@ -924,7 +924,7 @@ namespace IxsaVo.Rest.Service.Controllers
 
                 // Waits for the exchange-difference run like the other operations. A timeout
                 // produces a 500 response while the queued item is left running.
-                HttpResponseMessage response = (HttpResponseMessage)((IWorkItemResult<object>)ThreadPoolManager.Self.QueueWorkItem(ArpsBalanceExchangeDiffInternal, param, authParam, false)).GetResult(Constant.TimeoutForThreadsAsMilliSeconds, false);
+                HttpResponseMessage response = (HttpResponseMessage)ThreadPoolManager.Self.QueueWorkItem(ArpsBalanceExchangeDiffInternal, param, authParam, false).GetResult(Constant.TimeoutForThreadsAsMilliSeconds, false);
 
                 return response;
             }
@@ -985,7 +985,7 @@ namespace IxsaVo.Rest.Service.Controllers
 
                 // The transfer runs on the pool while this thread waits, bounded by
                 // Constant.TimeoutForThreadsAsMilliSeconds.
-                HttpResponseMessage response = (HttpResponseMessage)((IWorkItemResult<object>)ThreadPoolManager.Self.QueueWorkItem(MontlyVoucherTransferInternal, param, authParam, false)).GetResult(Constant.TimeoutForThreadsAsMilliSeconds, false);
+                HttpResponseMessage response = (HttpResponseMessage)ThreadPoolManager.Self.QueueWorkItem(MontlyVoucherTransferInternal, param, authParam, false).GetResult(Constant.TimeoutForThreadsAsMilliSeconds, false);
 
                 return response;
             }
@@ -1041,7 +1041,7 @@ namespace IxsaVo.Rest.Service.Controllers
                 param.Add("dto", restParam);
                 JLogin authParam = param.Get("auth") as JLogin;
 
-                HttpResponseMessage response = (HttpResponseMessage)((IWorkItemResult<object>)ThreadPoolManager.Self.QueueWorkItem(AccountTransferInternal, param, authParam, false)).GetResult(Constant.TimeoutForThreadsAsMilliSeconds, false);
+                HttpResponseMessage response = (HttpResponseMessage)ThreadPoolManager.Self.QueueWorkItem(AccountTransferInternal, param, authParam, false).GetResult(Constant.TimeoutForThreadsAsMilliSeconds, false);
 
                 return response;
             }
@@ -1098,7 +1098,7 @@ namespace IxsaVo.Rest.Service.Controllers
                 param.Add("dto", restParam);
                 JLogin authParam = param.Get("auth") as JLogin;
 
-                HttpResponseMessage response = (HttpResponseMessage)((IWorkItemResult<object>)ThreadPoolManager.Self.QueueWorkItem(SetModuleProcessTypeInternal, param, authParam, false)).GetResult(Constant.TimeoutForThreadsAsMilliSeconds, false);
+                HttpResponseMessage response = (HttpResponseMessage)ThreadPoolManager.Self.QueueWorkItem(SetModuleProcessTypeInternal, param, authParam, false).GetResult(Constant.TimeoutForThreadsAsMilliSeconds, false);
 
                 return response;
             }
@@ -1156,7 +1156,7 @@ namespace IxsaVo.Rest.Service.Controllers
 
                 // Even this query waits on the pool, so it is subject to the same timeout and pool
                 // capacity as the heavier operations.
-                HttpResponseMessage response = (HttpResponseMessage)((IWorkItemResult<object>)ThreadPoolManager.Self.QueueWorkItem(HasSpecialParameterInternal, param, authParam, false)).GetResult(Constant.TimeoutForThreadsAsMilliSeconds, false);
+                HttpResponseMessage response = (HttpResponseMessage)ThreadPoolManager.Self.QueueWorkItem(HasSpecialParameterInternal, param, authParam, false).GetResult(Constant.TimeoutForThreadsAsMilliSeconds, false);
 
                 return response;
             }
@@ -1212,7 +1212,7 @@ namespace IxsaVo.Rest.Service.Controllers
                 JLogin authParam = param.Get("auth") as JLogin;
 
                 // Queued on the pool and awaited like the POST operations, with the same timeout.
-                HttpResponseMessage response = (HttpResponseMessage)((IWorkItemResult<object>)ThreadPoolManager.Self.QueueWorkItem(GetCompanyCodeInternal, param, authParam, false)).GetResult(Constant.TimeoutForThreadsAsMilliSeconds, false);
+                HttpResponseMessage response = (HttpResponseMessage)ThreadPoolManager.Self.QueueWorkItem(GetCompanyCodeInternal, param, authParam, false).GetResult(Constant.TimeoutForThreadsAsMilliSeconds, false);
 
                 return response;
             }

@@ -46,7 +46,7 @@ namespace IxsaVo.Rest.Service.Controllers
                 // runs longer than Constant.TimeoutForThreadsAsMilliSeconds. The catch below turns
                 // that into a 500. The cast holds because every *Internal worker in this class
                 // returns an HttpResponseMessage.
-                return (HttpResponseMessage)((IWorkItemResult<object>)ThreadPoolManager.Self.QueueWorkItem(GetInternal, tp, tp.Get("auth") as Core.Models.OAuth.JLogin, false)).GetResult(Constant.TimeoutForThreadsAsMilliSeconds, false);
+                return (HttpResponseMessage)ThreadPoolManager.Self.QueueWorkItem(GetInternal, tp, tp.Get("auth") as Core.Models.OAuth.JLogin, false).GetResult(Constant.TimeoutForThreadsAsMilliSeconds, false);
             }
             catch (Exception exc)
             {
@@ -91,7 +91,7 @@ namespace IxsaVo.Rest.Service.Controllers
                     });
                     return Request.CreateResponse(HttpStatusCode.OK, new TResult<ProducerReceipt>(ErrorHelper.ErrorCode.Transaction_Opered, null));
                 }
-                return (HttpResponseMessage)((IWorkItemResult<object>)ThreadPoolManager.Self.QueueWorkItem(PostInternal, tp, tp.Get("auth") as Core.Models.OAuth.JLogin, false)).GetResult(Constant.TimeoutForThreadsAsMilliSeconds, false);
+                return (HttpResponseMessage)ThreadPoolManager.Self.QueueWorkItem(PostInternal, tp, tp.Get("auth") as Core.Models.OAuth.JLogin, false).GetResult(Constant.TimeoutForThreadsAsMilliSeconds, false);
             }
             catch (Exception exc)
             {
@@ -136,7 +136,7 @@ namespace IxsaVo.Rest.Service.Controllers
                     });
                     return Request.CreateResponse(HttpStatusCode.OK, new TResult<ProducerReceipt>(ErrorHelper.ErrorCode.Transaction_Opered, null));
                 }
-                return (HttpResponseMessage)((IWorkItemResult<object>)ThreadPoolManager.Self.QueueWorkItem(DeleteInternal, tp, tp.Get("auth") as Core.Models.OAuth.JLogin, false)).GetResult(Constant.TimeoutForThreadsAsMilliSeconds, false);
+                return (HttpResponseMessage)ThreadPoolManager.Self.QueueWorkItem(DeleteInternal, tp, tp.Get("auth") as Core.Models.OAuth.JLogin, false).GetResult(Constant.TimeoutForThreadsAsMilliSeconds, false);
             }
             catch (Exception exc)
             {
@@ -298,7 +298,7 @@ namespace IxsaVo.Rest.Service.Controllers
                 tp.Add("dto", customerCode);
                 // There is no transaction branch here, so the number is read immediately even
                 // while a transaction is open.
-                return (HttpResponseMessage)((IWorkItemResult<object>)ThreadPoolManager.Self.QueueWorkItem(GetInternalReadLastNumber, tp, tp.Get("auth") as Core.Models.OAuth.JLogin, false)).GetResult(Constant.TimeoutForThreadsAsMilliSeconds, false);
+                return (HttpResponseMessage)ThreadPoolManager.Self.QueueWorkItem(GetInternalReadLastNumber, tp, tp.Get("auth") as Core.Models.OAuth.JLogin, false).GetResult(Constant.TimeoutForThreadsAsMilliSeconds, false);
             }
             catch (Exception exc)
             {
@@ -343,7 +343,7 @@ namespace IxsaVo.Rest.Service.Controllers
                 TaskParams tp = GetTaskParam;
                 tp.Add("dto", restParam);
                 // Also runs immediately regardless of an open transaction, unlike Post and Delete.
-                return (HttpResponseMessage)((IWorkItemResult<object>)ThreadPoolManager.Self.QueueWorkItem(ChangeProducerNumberInternal, tp, tp.Get("auth") as Core.Models.OAuth.JLogin, false)).GetResult(Constant.TimeoutForThreadsAsMilliSeconds, false);
+                return (HttpResponseMessage)ThreadPoolManager.Self.QueueWorkItem(ChangeProducerNumberInternal, tp, tp.Get("auth") as Core.Models.OAuth.JLogin, false).GetResult(Constant.TimeoutForThreadsAsMilliSeconds, false);
             }
             catch (Exception exc)
             {

@@ -84,7 +84,7 @@ namespace IxsaVo.Rest.Service.Controllers
             SirketInfo sirketInfo = null;
             try
             {
-                List<BranchsInfo> othuList = new List<BranchsInfo>();
+                List<BranchsInfo> branches = new List<BranchsInfo>();
                 sirketList = kernel.KulYetkiliSube(company: company, kullanici: CipherUtility.Encrypt<AesManaged>(value: username.ToLowerInvariant(), includeSalt: false));
                 if (sirketList.isAssigned())
                 {
@@ -99,13 +99,13 @@ namespace IxsaVo.Rest.Service.Controllers
                                 var sube = sirketList.SirketInfo[i].SubeInfo[j];
                                 var branch = new BranchsInfo();
                                 branch.ToJson(sube);
-                                othuList.Add(branch);
+                                branches.Add(branch);
                             }
                         }
                         DisposeComObject(sirketInfo); sirketInfo = null;
                     }
                 }
-                return this.Request.CreateResponse(HttpStatusCode.OK, new TSelectData<BranchsInfo>() { IsSuccessful = true, Data = othuList });
+                return this.Request.CreateResponse(HttpStatusCode.OK, new TSelectData<BranchsInfo>() { IsSuccessful = true, Data = branches });
             }
             catch (Exception exp)
             {
@@ -133,21 +133,21 @@ namespace IxsaVo.Rest.Service.Controllers
             SirketList sirketList = null;
             Kernel kernel = new KernelClass();
             SirketInfo sirketInfo = null;
-            List<String> comNameS = new List<String>();
+            List<String> companyNames = new List<String>();
             try
             {
-                List<CompaniesInfo> othuList = new List<CompaniesInfo>();
+                List<CompaniesInfo> companies = new List<CompaniesInfo>();
 
                 sirketList = kernel.SirketListesi;
                 for (int i = 0; i < sirketList.SirketSayisi; i++)
                 {
                     sirketInfo = sirketList.SirketInfo[i];
-                    comNameS.Add(sirketInfo.SirketAdi);
+                    companyNames.Add(sirketInfo.SirketAdi);
                     DisposeComObject(sirketInfo); sirketInfo = null;
                 }
                 DisposeComObject(sirketList); sirketList = null;
 
-                foreach (var item in comNameS)
+                foreach (var item in companyNames)
                 {
                     sirketList = kernel.IdmUserYetkiliSubeList(item, idmUserId);
                     if (sirketList.isAssigned())
@@ -155,9 +155,9 @@ namespace IxsaVo.Rest.Service.Controllers
                         for (int i = 0; i < sirketList.SirketSayisi; i++)
                         {
                             sirketInfo = sirketList.SirketInfo[i];
-                            var comx = new CompaniesInfo();
-                            comx.SubeInfos = new List<BranchsInfo>();
-                            comx.ToJson(sirketInfo);
+                            var company = new CompaniesInfo();
+                            company.SubeInfos = new List<BranchsInfo>();
+                            company.ToJson(sirketInfo);
 
                             int max = sirketInfo.SubeSayisi;
                             for (int j = 0; j < max; j++)
@@ -165,17 +165,17 @@ namespace IxsaVo.Rest.Service.Controllers
                                 var sube = sirketList.SirketInfo[i].SubeInfo[j];
                                 var branch = new BranchsInfo();
                                 branch.ToJson(sube);
-                                comx.SubeInfos.Add(branch);
+                                company.SubeInfos.Add(branch);
                             }
 
-                            othuList.Add(comx);
+                            companies.Add(company);
                             DisposeComObject(sirketInfo); sirketInfo = null;
                         }
                     }
                     DisposeComObject(sirketList); sirketList = null;
                 }
 
-                return this.Request.CreateResponse(HttpStatusCode.OK, new TSelectData<CompaniesInfo>() { IsSuccessful = true, Data = othuList });
+                return this.Request.CreateResponse(HttpStatusCode.OK, new TSelectData<CompaniesInfo>() { IsSuccessful = true, Data = companies });
             }
             catch (Exception exp)
             {
@@ -228,7 +228,7 @@ namespace IxsaVo.Rest.Service.Controllers
                 Kernel kernel = new KernelClass();
                 TDorlevelAltSurum dorlevelAltSurum = kernel.DorlevelAltSurum;
                 DisposeComObject(kernel);
-                Client.Model.Enums.JTDorlevelAltSurum ret = (Client.Model.Enums.JTDorlevelAltSurum)(object)dorlevelAltSurum.ToJEnum();
+                Client.Model.Enums.JTDorlevelAltSurum ret = (Client.Model.Enums.JTDorlevelAltSurum)dorlevelAltSurum.ToJEnum();
                 return this.Request.CreateResponse(HttpStatusCode.OK, ret);
             }
             catch (Exception exp)
@@ -251,9 +251,9 @@ namespace IxsaVo.Rest.Service.Controllers
             try
             {
                 Kernel kernel = new KernelClass();
-                TDorlevelAnaSurum dorlevelAltSurum = kernel.DorlevelAnaSurum;
+                TDorlevelAnaSurum dorlevelAnaSurum = kernel.DorlevelAnaSurum;
                 DisposeComObject(kernel);
-                Client.Model.Enums.JTDorlevelAnaSurum ret = (Client.Model.Enums.JTDorlevelAnaSurum)(object)dorlevelAltSurum.ToJEnum();
+                Client.Model.Enums.JTDorlevelAnaSurum ret = (Client.Model.Enums.JTDorlevelAnaSurum)dorlevelAnaSurum.ToJEnum();
                 return this.Request.CreateResponse(HttpStatusCode.OK, ret);
             }
             catch (Exception exp)
